@@ -1,0 +1,489 @@
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+namespace FREEWAY_111
+{
+	public partial class Selection4 : Form
+	{
+		private FrmComplicatedAnalysis parent;
+
+		private string userUICulture = Thread.CurrentThread.CurrentUICulture.Name;
+
+		private SlopeSelection slopeSelection = SlopeSelection.Elevation;
+
+		private bool selectedLeft = true;
+
+		private string alen = "";
+
+		private List<Elevation> elevations = new List<Elevation>();
+
+		private List<Slope> slopes = new List<Slope>();
+
+		private List<Slope> slopes_temp = new List<Slope>();
+
+		private IContainer components = null;
+
+		private Button btn1;
+
+		private Button btn2;
+
+		private Panel panel1;
+
+		private ComboBox cboHorizontalAlignment;
+
+		private Label label2;
+
+		private Panel panel2;
+
+		private DataGridView dgv1;
+
+		private Panel panel4;
+
+		private DataGridView dgv2;
+
+		private Button btnConfirm;
+
+		private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+
+		private DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn dataGridViewNumericUpDownColumn2;
+
+		private DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn dataGridViewNumericUpDownColumn3;
+
+		private DataGridViewTextBoxColumn colNo;
+
+		private DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn Column1;
+
+		private DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn Column2;
+
+		private DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn Column3;
+
+		private Label lblNote2;
+
+		private Label lblNote;
+
+		public Selection4()
+		{
+			this.InitializeComponent();
+			this.panel4.Visible = false;
+		}
+
+		public Selection4(FrmComplicatedAnalysis parent, bool selectedLeft, string alen)
+		{
+			this.parent = parent;
+			this.selectedLeft = selectedLeft;
+			this.alen = alen;
+			this.InitializeComponent();
+			this.panel4.Visible = false;
+			this.ConfigureCboHorizontalAlignment();
+			this.cboHorizontalAlignment.Text = "0";
+		}
+
+		public Selection4(FrmComplicatedAnalysis parent, bool selectedLeft, List<Elevation> elevations, string alen)
+		{
+			this.parent = parent;
+			this.selectedLeft = selectedLeft;
+			this.elevations = elevations;
+			this.slopeSelection = SlopeSelection.Elevation;
+			this.alen = alen;
+			this.InitializeComponent();
+			this.panel4.Visible = false;
+			this.ConfigureCboHorizontalAlignment();
+		}
+
+		public Selection4(FrmComplicatedAnalysis parent, bool selectedLeft, List<Slope> slopes, string alen)
+		{
+			this.parent = parent;
+			this.selectedLeft = selectedLeft;
+			this.slopes = slopes;
+			this.slopeSelection = SlopeSelection.Slope;
+			this.alen = alen;
+			this.InitializeComponent();
+			this.panel4.Visible = true;
+			this.ConfigureCboHorizontalAlignment();
+		}
+
+		private void Selection4_Load(object sender, EventArgs e)
+		{
+			SlopeSelection slopeSelection = this.slopeSelection;
+			if (slopeSelection != SlopeSelection.Elevation)
+			{
+				if (slopeSelection != SlopeSelection.Slope)
+				{
+					return;
+				}
+				if (this.slopes.Count > 0)
+				{
+					this.FillInDataToGridView(true);
+					this.btn2.PerformClick();
+					this.cboHorizontalAlignment.SelectedIndex = this.slopes.Count;
+				}
+				this.lblNote.Text = "※第一個坡度的起點須為節線起點，最後一個坡度的終點須為節線終點";
+				this.lblNote2.Visible = true;
+				return;
+			}
+			else
+			{
+				if (this.elevations.Count > 0)
+				{
+					this.FillInDataToGridView(true);
+					this.cboHorizontalAlignment.SelectedIndex = this.elevations.Count;
+				}
+				this.lblNote.Text = "※第一個定位點須為節線起點，最後一個定位點須為節線終點";
+				this.lblNote2.Visible = false;
+				return;
+			}
+		}
+
+		private void FillInDataToGridView(bool isInitialization)
+		{
+			int num = 0;
+			SlopeSelection slopeSelection = this.slopeSelection;
+			if (slopeSelection != SlopeSelection.Elevation)
+			{
+				if (slopeSelection == SlopeSelection.Slope)
+				{
+					foreach (Slope slope in this.slopes)
+					{
+						try
+						{
+							if (isInitialization)
+							{
+								this.dgv1.Rows.Add();
+							}
+							((DataGridViewTextBoxCell)this.dgv1.Rows[num].Cells[0]).Value = num + 1;
+							((DataGridViewCell)this.dgv1.Rows[num].Cells[1]).Value = slope.start;
+							((DataGridViewCell)this.dgv1.Rows[num].Cells[2]).Value = slope.end;
+							((DataGridViewCell)this.dgv1.Rows[num].Cells[3]).Value = slope.slope;
+							num++;
+						}
+						catch
+						{
+							break;
+						}
+					}
+				}
+			}
+			else
+			{
+				foreach (Elevation elevation in this.elevations)
+				{
+					try
+					{
+						if (isInitialization)
+						{
+							this.dgv2.Rows.Add();
+						}
+						((DataGridViewTextBoxCell)this.dgv2.Rows[num].Cells[0]).Value = num + 1;
+						((DataGridViewCell)this.dgv2.Rows[num].Cells[1]).Value = elevation.start;
+						((DataGridViewCell)this.dgv2.Rows[num].Cells[2]).Value = elevation.elevation;
+						num++;
+					}
+					catch
+					{
+						break;
+					}
+				}
+			}
+		}
+
+		private void ConfigureCboHorizontalAlignment()
+		{
+			this.cboHorizontalAlignment.Items.Clear();
+			for (int i = 0; i <= 50; i++)
+			{
+				this.cboHorizontalAlignment.Items.Insert(i, i);
+			}
+		}
+
+		public void AnchorCboBoxSelectedIndex()
+		{
+			SlopeSelection slopeSelection = this.slopeSelection;
+			if (slopeSelection != SlopeSelection.Elevation)
+			{
+				if (slopeSelection != SlopeSelection.Slope)
+				{
+					return;
+				}
+				List<Slope> list = this.slopes;
+				if (list != null && list.Count > 0)
+				{
+					this.cboHorizontalAlignment.SelectedIndex = this.slopes.Count;
+					return;
+				}
+			}
+			else
+			{
+				List<Elevation> list2 = this.elevations;
+				if (list2 != null && list2.Count > 0)
+				{
+					this.cboHorizontalAlignment.SelectedIndex = this.elevations.Count;
+				}
+			}
+		}
+
+		private void btns_Click(object sender, EventArgs e)
+		{
+			Button button = (Button)sender;
+			button.BackColor = ColorTranslator.FromHtml("#FF8080");
+			if (button == this.btn1)
+			{
+				this.label2.Text = "定位點個數";
+				this.slopeSelection = SlopeSelection.Elevation;
+				this.btn2.BackColor = Color.White;
+				this.panel2.Visible = true;
+				this.panel4.Visible = false;
+				this.lblNote.Text = "※第一個定位點須為節線起點，最後一個定位點須為節線終點";
+				this.lblNote2.Visible = false;
+				this.cboHorizontalAlignment.Text = this.dgv2.RowCount.ToString();
+			}
+			else
+			{
+				this.label2.Text = "坡度路段個數";
+				this.slopeSelection = SlopeSelection.Slope;
+				this.btn1.BackColor = Color.White;
+				this.panel4.Visible = true;
+				this.panel2.Visible = false;
+				this.lblNote.Text = "※第一個坡度的起點須為節線起點，最後一個坡度的終點須為節線終點";
+				this.lblNote2.Visible = true;
+				this.cboHorizontalAlignment.Text = this.dgv1.RowCount.ToString();
+			}
+			this.AnchorCboBoxSelectedIndex();
+			this.FillInDataToGridView(false);
+		}
+
+		private void cboHorizontalAlignment_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int selectedIndex = ((ComboBox)sender).SelectedIndex;
+			SlopeSelection slopeSelection = this.slopeSelection;
+			if (slopeSelection != SlopeSelection.Elevation)
+			{
+				if (slopeSelection != SlopeSelection.Slope)
+				{
+					return;
+				}
+				this.slopes.Clear();
+				foreach (object obj in ((IEnumerable)this.dgv1.Rows))
+				{
+					DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
+					try
+					{
+						double num = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[1]).Value.ToString());
+						double num2 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[2]).Value.ToString());
+						double num3 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[3]).Value.ToString());
+						Slope item = new Slope(num, num2, num3);
+						this.slopes.Add(item);
+					}
+					catch
+					{
+					}
+				}
+				this.dgv1.Rows.Clear();
+				if (selectedIndex > 0)
+				{
+					int num4 = 1;
+					int num5 = selectedIndex;
+					for (int i = num4; i <= num5; i++)
+					{
+						this.dgv1.Rows.Add();
+						this.dgv1.Rows[i - 1].Cells[0].Value = i;
+						this.dgv1.Rows[i - 1].Cells[3].Value = 0;
+					}
+					this.dgv1.Rows[0].Cells[1].Value = 0;
+					this.dgv1.Rows[0].Cells[1].ReadOnly = true;
+				}
+				this.FillInDataToGridView(false);
+				return;
+			}
+			else
+			{
+				this.elevations.Clear();
+				foreach (object obj2 in ((IEnumerable)this.dgv2.Rows))
+				{
+					DataGridViewRow dataGridViewRow2 = (DataGridViewRow)obj2;
+					try
+					{
+						double num6 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[1]).Value.ToString());
+						double num7 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[2]).Value.ToString());
+						Elevation item2 = new Elevation(num6, num7);
+						this.elevations.Add(item2);
+					}
+					catch
+					{
+					}
+				}
+				this.dgv2.Rows.Clear();
+				if (selectedIndex > 0)
+				{
+					int num8 = 1;
+					int num9 = selectedIndex;
+					for (int j = num8; j <= num9; j++)
+					{
+						this.dgv2.Rows.Add();
+						this.dgv2.Rows[j - 1].Cells[0].Value = j;
+					}
+					this.dgv2.Rows[0].Cells[1].Value = 0;
+					this.dgv2.Rows[0].Cells[1].ReadOnly = true;
+				}
+				this.FillInDataToGridView(false);
+				return;
+			}
+		}
+
+		private void btnConfirm_Click(object sender, EventArgs e)
+		{
+			this.elevations.Clear();
+			this.slopes.ForEach(new Action<Slope>(delegate(Slope i)
+			{
+				this.slopes_temp.Add(i);
+			}));
+			this.slopes.Clear();
+			if (Conversions.ToDouble(this.cboHorizontalAlignment.SelectedIndex.ToString()) == 0.0)
+			{
+				base.Close();
+			}
+			else
+			{
+				try
+				{
+					switch (this.slopeSelection)
+					{
+					case SlopeSelection.Elevation:
+					{
+						double num = 0.0;
+						double num2 = 0.0;
+						foreach (object obj in ((IEnumerable)this.dgv2.Rows))
+						{
+							DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
+							double num3 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[1]).Value.ToString());
+							double num4 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[2]).Value.ToString());
+							if (num3 != 0.0 && num3 <= num)
+							{
+								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "前一行的定位點< 後一行的定位點" : "前一行的定位點< 後一行的定位點");
+								this.recovery();
+								return;
+							}
+							if (num3 != 0.0)
+							{
+								double num5 = (num4 - num2) / ((num3 - num) * 1000.0);
+								if (num5 > 0.12 || num5 < -0.12)
+								{
+									MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "坡度範圍須介於-12%~12%" : "坡度範圍須介於-12%~12%");
+									this.recovery();
+									return;
+								}
+							}
+							num = num3;
+							num2 = num4;
+							Elevation item = new Elevation(num3, num4);
+							this.elevations.Add(item);
+						}
+						if (this.elevations.Count == 0)
+						{
+							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "您尚未新增任何資料" : "No data is filled in.");
+							return;
+						}
+						if (num != double.Parse(this.alen))
+						{
+							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "最後一個定位點須為節線終點" : "最後一個定位點須為節線終點");
+							this.recovery();
+							return;
+						}
+						if (this.selectedLeft)
+						{
+							this.parent.elevationLeft = this.elevations;
+						}
+						else
+						{
+							this.parent.elevationRight = this.elevations;
+						}
+						this.parent.slopeLeft.Clear();
+						this.parent.slopeRight.Clear();
+						this.parent.slopeSelection = this.slopeSelection;
+						break;
+					}
+					case SlopeSelection.Slope:
+					{
+						double num6 = 0.0;
+						double num7 = 0.0;
+						foreach (object obj2 in ((IEnumerable)this.dgv1.Rows))
+						{
+							DataGridViewRow dataGridViewRow2 = (DataGridViewRow)obj2;
+							double num8 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[1]).Value.ToString());
+							double num9 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[2]).Value.ToString());
+							double slope_ = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[3]).Value.ToString());
+							num6 = num9;
+							if (num8 >= num9)
+							{
+								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "終點要 > 並且 ≠ 起點" : "End point must be more than 0km.");
+								this.recovery();
+								return;
+							}
+							if (num7 != 0.0 && num8 <= num7)
+							{
+								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "前一行的坡度終點 < 後一行的坡度起點" : "前一行的坡度終點 < 後一行的坡度起點");
+								this.recovery();
+								return;
+							}
+							num7 = num9;
+							if (num8 > double.Parse(this.alen) | num9 > double.Parse(this.alen))
+							{
+								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "坡度路段設定超出節線長度" : "Setting of grade segments is out of the link.");
+								this.recovery();
+								return;
+							}
+							double start = Math.Round(num8, 2, MidpointRounding.AwayFromZero);
+							double end = Math.Round(num9, 2, MidpointRounding.AwayFromZero);
+							double grade = Math.Round(slope_, 1, MidpointRounding.AwayFromZero);
+							Slope item = new Slope(start, end, grade);
+							this.slopes.Add(item);
+						}
+						if (this.slopes.Count == 0)
+						{
+							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "您尚未新增任何資料" : "No data is filled in.");
+							return;
+						}
+						if (num6 != double.Parse(this.alen))
+						{
+							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "最後一個坡度的終點須為節線終點" : "最後一個坡度的終點須為節線終點");
+							this.recovery();
+							return;
+						}
+						if (this.selectedLeft)
+						{
+							this.parent.slopeLeft = this.slopes;
+						}
+						else
+						{
+							this.parent.slopeRight = this.slopes;
+						}
+						this.parent.elevationLeft.Clear();
+						this.parent.elevationRight.Clear();
+						this.parent.slopeSelection = this.slopeSelection;
+						break;
+					}
+					}
+					base.Close();
+				}
+				catch
+				{
+					MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "輸入欄位有誤,請檢查資料是否正確!" : "Please check the advance setting.");
+				}
+			}
+		}
+
+		private void recovery()
+		{
+			if (this.selectedLeft)
+			{
+				this.parent.slopeLeft = this.slopes_temp;
+				return;
+			}
+			this.parent.slopeRight = this.slopes_temp;
+		}
+	}
+}
