@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-using Calculation2;
-using THCS;
 
 namespace FREEWAY_111
 {

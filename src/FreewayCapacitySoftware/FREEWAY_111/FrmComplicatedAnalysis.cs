@@ -14,7 +14,6 @@ using System.Data.OleDb;
 using System.IO;
 using System.Xml;
 using THCSCommon;
-using PublicFunction;
 
 #endregion 使用相關空間
 

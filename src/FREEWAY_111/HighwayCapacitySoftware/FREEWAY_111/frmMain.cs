@@ -967,6 +967,11 @@ namespace FREEWAY_111
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuRestart = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_Edit = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuUndo = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCut = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCopy = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPaste = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_View = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuToolBar = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStatusBar = new System.Windows.Forms.ToolStripMenuItem();
@@ -1099,6 +1104,7 @@ namespace FREEWAY_111
             // 
             this.mnuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem_File,
+            this.toolStripMenuItem_Edit,
             this.toolStripMenuItem_View,
             this.toolStripMenuItem_Mode,
             this.說明HToolStripMenuItem});
@@ -1206,6 +1212,28 @@ namespace FREEWAY_111
             this.mnuExit.Name = "mnuExit";
             resources.ApplyResources(this.mnuExit, "mnuExit");
             this.mnuExit.Click += new System.EventHandler(this.mnuExit_Click);
+            // 
+            // toolStripMenuItem_Edit
+            // 
+            this.toolStripMenuItem_Edit.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuUndo,
+            this.mnuCut,
+            this.mnuCopy,
+            this.mnuPaste});
+            this.toolStripMenuItem_Edit.Name = "toolStripMenuItem_Edit";
+            resources.ApplyResources(this.toolStripMenuItem_Edit, "toolStripMenuItem_Edit");
+            this.mnuUndo.Name = "mnuUndo";
+            resources.ApplyResources(this.mnuUndo, "mnuUndo");
+            this.mnuUndo.Click += new System.EventHandler(this.mnuUndo_Click);
+            this.mnuCut.Name = "mnuCut";
+            resources.ApplyResources(this.mnuCut, "mnuCut");
+            this.mnuCut.Click += new System.EventHandler(this.mnuCut_Click);
+            this.mnuCopy.Name = "mnuCopy";
+            resources.ApplyResources(this.mnuCopy, "mnuCopy");
+            this.mnuCopy.Click += new System.EventHandler(this.mnuCopy_Click);
+            this.mnuPaste.Name = "mnuPaste";
+            resources.ApplyResources(this.mnuPaste, "mnuPaste");
+            this.mnuPaste.Click += new System.EventHandler(this.mnuPaste_Click);
             // 
             // toolStripMenuItem_View
             // 
@@ -1424,6 +1452,11 @@ namespace FREEWAY_111
         private System.Windows.Forms.ToolStripMenuItem mnuViewOutputTxt;
         private System.Windows.Forms.ToolStripMenuItem mnuBatch;
         private System.Windows.Forms.ToolStripMenuItem mnuRestart;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Edit;
+        private System.Windows.Forms.ToolStripMenuItem mnuUndo;
+        private System.Windows.Forms.ToolStripMenuItem mnuCut;
+        private System.Windows.Forms.ToolStripMenuItem mnuCopy;
+        private System.Windows.Forms.ToolStripMenuItem mnuPaste;
         #endregion       
     }
 }
