@@ -126,13 +126,25 @@ namespace FREEWAY_111
 
         private void btnSelection3Left_Click(object sender, EventArgs e)
         {
-            Selection3 frm = new Selection3(this, shortLanesLeft.Sum(l => l.laneNumbers), shortLanesLeft, (double)nudAlenLeft.Value, (int)nudNfastLeft.Value, true, reservedLaneLeft, HOVLaneLeft);
-            frm.ShowDialog();
+            ShowSelection3(true, shortLanesLeft, (double)nudAlenLeft.Value, (int)nudNfastLeft.Value, reservedLaneLeft, HOVLaneLeft);
         }
 
         private void btnSelection3Right_Click(object sender, EventArgs e)
         {
-            Selection3 frm = new Selection3(this, shortLanesRight.Sum(l => l.laneNumbers), shortLanesRight, (double)nudAlenRight.Value, (int)nudNfastRight.Value, false, reservedLaneRight, HOVLaneRight);
+            ShowSelection3(false, shortLanesRight, (double)nudAlenRight.Value, (int)nudNfastRight.Value, reservedLaneRight, HOVLaneRight);
+        }
+
+        private void ShowSelection3(bool selectedLeft, List<DependentLane> shortLanes, double alen, int nfast, List<ReservedLane> reservedLanes, List<HOVLane> hovLanes)
+        {
+            Selection3 frm;
+            if (reservedLanes.Count > 0)
+            {
+                frm = new Selection3(this, shortLanes.Count, shortLanes, alen, nfast, selectedLeft, reservedLanes, hovLanes);
+            }
+            else
+            {
+                frm = new Selection3(this, shortLanes.Count, shortLanes, alen, nfast, selectedLeft);
+            }
             frm.ShowDialog();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -55,6 +56,28 @@ namespace FREEWAY_111.Tests
             string data = SysFuns.ModuleDataPath(SysFuns.THCSModules.FREEWAY_111);
             foreach (string file in new[] { ".txt", "_Htssout.txt", ".jpg" })
                 Assert.True(File.Exists(Path.Combine(data, form.Text + file)), file);
+        }
+    
+        [Fact]
+        public void SimulationSettingRejectsUnsortedDetectorsAndSetsThePeriods()
+        {
+            var messages = Ui.Answer(() => Ui.Click(form, "btnSimulationSetting"), Ui.Act<SimulationSetting>(d =>
+            {
+                Ui.Get<NumericUpDown>(d, "nP").Value = 3;
+                Ui.Get<NumericUpDown>(d, "nudDetector").Value = 2;
+                DataGridView dgv = Ui.Get<DataGridView>(d, "dgv");
+                dgv.Rows[0].Cells[1].Value = 0.5;
+                dgv.Rows[1].Cells[1].Value = 0.2;
+                Ui.Click(d, "btnConfirm");
+                dgv.Rows[1].Cells[1].Value = 0.8;
+                Ui.Click(d, "btnConfirm");
+            }));
+
+            Assert.Equal(new[] { "請依與起點距離由近到遠排序!" }, messages);
+            Assert.Equal(new[] { 0.5, 0.8 }, form.detectors.Select(d => d.distance));
+            Assert.Equal(3, form.setting.nP);
+            Assert.Equal(3, Ui.Get<DataGridView>(form, "dgv601").Rows.Count);
+            Assert.Equal(180 + 2 * 1200, form.setting.tEnd);
         }
     }
 }

@@ -82,6 +82,12 @@ namespace FREEWAY_111.Tests
             return messages;
         }
 
+        /// <summary>Runs the work from the dialog's own message loop, not inside the timer, so that message boxes it raises are answered too.</summary>
+        static void Later(Form f, Action work)
+        {
+            f.BeginInvoke(work);
+        }
+
         /// <summary>The text of Mono's message box form.</summary>
         public static string MessageText(Form box)
         {
@@ -95,8 +101,22 @@ namespace FREEWAY_111.Tests
             return f =>
             {
                 if (!(f is T)) return false;
-                if (before != null) before((T)f);
-                Click(f, button);
+                Later(f, () =>
+                {
+                    if (before != null) before((T)f);
+                    Click(f, button);
+                });
+                return true;
+            };
+        }
+
+        /// <summary>An answer that works a modal form of type T; the action closes it (message boxes it raises meanwhile are closed too).</summary>
+        public static Func<Form, bool> Act<T>(Action<T> act) where T : Form
+        {
+            return f =>
+            {
+                if (!(f is T)) return false;
+                Later(f, () => act((T)f));
                 return true;
             };
         }
@@ -107,8 +127,11 @@ namespace FREEWAY_111.Tests
             return f =>
             {
                 if (!(f is T)) return false;
-                read((T)f);
-                f.Close();
+                Later(f, () =>
+                {
+                    read((T)f);
+                    f.Close();
+                });
                 return true;
             };
         }
