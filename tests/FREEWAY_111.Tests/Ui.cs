@@ -28,7 +28,7 @@ namespace FREEWAY_111.Tests
 
         public static object Call(object o, string name, params object[] args)
         {
-            return o.GetType().GetMethod(name, All).Invoke(o, args);
+            return o.GetType().GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
         }
 
         /// <summary>Clicks a menu item, tool button or button of the form.</summary>
