@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace FREEWAY_111
@@ -10,29 +9,16 @@ namespace FREEWAY_111
     public partial class FrmSelectionDialog : Form
     {
         frmMain frmParent;
-        string userUICulture = Thread.CurrentThread.CurrentUICulture.Name;
-
-        public FrmSelectionDialog()
-        {
-            InitializeComponent();
-        }
 
         public FrmSelectionDialog(frmMain frmParent)
         {
             this.frmParent = frmParent;
             InitializeComponent();
-            if (frmParent != null && frmParent.selection == frmMain.Selection.ComplicatedMode)
-            {
-                rdoComplicated.Checked = true;
-            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            if (frmParent != null)
-            {
-                frmParent.selection = rdoComplicated.Checked ? frmMain.Selection.ComplicatedMode : frmMain.Selection.SimpleMode;
-            }
+            frmParent.selection = rdoComplicated.Checked ? frmMain.Selection.ComplicatedMode : frmMain.Selection.SimpleMode;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
