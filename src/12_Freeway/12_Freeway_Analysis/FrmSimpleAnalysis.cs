@@ -1259,6 +1259,7 @@ namespace FREEWAY_111
             {
                 cboFlowSpeed.SelectedIndex = 3;
             }
+            CheckAutoAnalysis();
         }
 
         private void nudPc_ValueChanged(object sender, EventArgs e)
@@ -1476,6 +1477,7 @@ namespace FREEWAY_111
                     nudPc.Value = (decimal)setSaveRun[0].pc;
                     nudPsu.Value = (decimal)setSaveRun[0].psu;
                     nudPt4.Value = (decimal)setSaveRun[0].pt4;
+                    txtS.Text = setSaveRun[0].rate.ToString();
                 }
                 else
                 {
