@@ -89,7 +89,11 @@ namespace THCSCommon
                     g.SmoothingMode = SmoothingMode.AntiAlias;
                     DrawSections(g, sections);
                 }
-                sheet.Save(path, ImageFormat.Jpeg);
+                // Through a managed stream, so the program's name maps like its other paths (MONO_IOMAP).
+                using (FileStream stream = File.Create(path))
+                {
+                    sheet.Save(stream, ImageFormat.Jpeg);
+                }
             }
             return path;
         }

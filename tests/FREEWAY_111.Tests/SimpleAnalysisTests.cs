@@ -33,24 +33,6 @@ namespace FREEWAY_111.Tests
             return new[] { "txtQ15e", "txtQmax", "txtVc", "txtS", "txtU", "txtLos" }.Select(n => C<TextBox>(n).Text).ToArray();
         }
 
-        /// <summary>Answers Mono's open or save dialog with the path.</summary>
-        static Func<Form, bool> FileDialog(string path)
-        {
-            const BindingFlags all = BindingFlags.Instance | BindingFlags.NonPublic;
-            return f =>
-            {
-                if (f.GetType().Name != "DialogForm") return false;
-                f.BeginInvoke(new Action(() =>
-                {
-                    object dialog = f.GetType().GetField("owner", all).GetValue(f);
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", all).GetValue(dialog)).Text = path;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", all).GetValue(dialog)).PerformClick();
-                    f.Tag = null;   // Mono shows the same dialog form again next time
-                }));
-                return true;
-            };
-        }
-
         [Theory]
         [InlineData("rdoRun", new[] { "1667", "1950", "0.85", "100", "1", "D1" })]
         [InlineData("rdoPlan", new[] { "1667", "1950", "0.85", "98.7", "0.99", "D1" })]
@@ -151,7 +133,7 @@ namespace FREEWAY_111.Tests
             Set("nudQ60", 3000); Set("nudPhf", 0.95m); Set("nudEsu", 1.5m); Set("nudEt4", 1.6m);
             Set("nudPc", 80); Set("nudPsu", 15); Set("nudPt4", 5);
 
-            var saved = Ui.Answer(() => Ui.Click(main, "mnuSaveAsFile"), FileDialog(path));
+            var saved = Ui.Answer(() => Ui.Click(main, "mnuSaveAsFile"), Ui.FileDialog(path));
             Assert.Equal(new[] { "存檔成功！\n" + path }, saved);
             Assert.Equal(path, form.Text);
             C<TextBox>("txtProject").Text = "國道1號";
@@ -160,14 +142,14 @@ namespace FREEWAY_111.Tests
             form.Close();
             Ui.Click(main, "mnuNewFile");
 
-            Ui.Answer(() => Ui.Click(main, "mnuOpenFile"), FileDialog(path));
+            Ui.Answer(() => Ui.Click(main, "mnuOpenFile"), Ui.FileDialog(path));
             form = (FrmSimpleAnalysis)main.ActiveMdiChild;
             Assert.Equal(path, form.Text);
             Assert.Equal(expected, Snapshot());
 
             Ui.Click(main, "mnuNewFile");
             int windows = main.MdiChildren.Length;
-            Ui.Answer(() => Ui.Click(main, "tbOpenFile"), FileDialog(path));
+            Ui.Answer(() => Ui.Click(main, "tbOpenFile"), Ui.FileDialog(path));
             Assert.Same(form, main.ActiveMdiChild);
             Assert.Equal(windows, main.MdiChildren.Length);
         }
@@ -189,7 +171,7 @@ namespace FREEWAY_111.Tests
             if (route == "startup")
             {
                 main = new frmMain();
-                Ui.Answer(() => main.Show(), simple, Ui.Press<frmStartUp>("btnOpen"), FileDialog(path));
+                Ui.Answer(() => main.Show(), simple, Ui.Press<frmStartUp>("btnOpen"), Ui.FileDialog(path));
             }
             else if (route == "argument")
             {

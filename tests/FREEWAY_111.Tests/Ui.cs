@@ -121,6 +121,23 @@ namespace FREEWAY_111.Tests
             };
         }
 
+        /// <summary>An answer that types the path into Mono's open or save dialog and presses Open/Save.</summary>
+        public static Func<Form, bool> FileDialog(string path)
+        {
+            return f =>
+            {
+                if (f.GetType().Name != "DialogForm") return false;
+                Later(f, () =>
+                {
+                    object dialog = f.GetType().GetField("owner", All).GetValue(f);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", All).GetValue(dialog)).Text = path;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", All).GetValue(dialog)).PerformClick();
+                    f.Tag = null;   // Mono shows the same dialog form again next time
+                });
+                return true;
+            };
+        }
+
         /// <summary>An answer that reads a modal form of type T and closes it.</summary>
         public static Func<Form, bool> Read<T>(Action<T> read) where T : Form
         {

@@ -507,7 +507,7 @@ namespace FREEWAY_111
             DataGridViewRow dgvr = new DataGridViewRow();
             dgvr.CreateCells(dgvBatchOUT);
 
-            dgvr.Tag = drIN.Tag;
+            dgvr.Cells[0].Tag = drIN.Cells[0].Tag;
 
             dgvr.Cells[0].Value = drIN.Cells[0].Value;
             dgvr.Cells[1].Value = drIN.Cells[1].Value;
@@ -520,6 +520,7 @@ namespace FREEWAY_111
             dgvr.Cells[8].Value = fwyResult.SVL;
             dgvr.Cells[9].Value = fwyResult.LOS;
             dgvr.Cells[10].Value = fwyResult.msg;
+            bindLOSColor(dgvr, fwyResult.LOS);
 
             dgvBatchOUT.Rows.Add(dgvr);
         }
@@ -529,7 +530,7 @@ namespace FREEWAY_111
             DataGridViewRow dgvr = new DataGridViewRow();
             dgvr.CreateCells(dgvBatchOUT);
 
-            dgvr.Tag = drIN.Tag;
+            dgvr.Cells[0].Tag = drIN.Cells[0].Tag;
 
             dgvr.Cells[0].Value = drIN.Cells[0].Value;
             dgvr.Cells[1].Value = drIN.Cells[1].Value;
