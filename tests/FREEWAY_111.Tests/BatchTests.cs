@@ -169,6 +169,8 @@ namespace FREEWAY_111.Tests
             Tab(2);
 
             string report = File.ReadAllText(htm);
+            Assert.Contains("<h2>批次分析結果</h2>", report);
+            Assert.DoesNotContain("【DATA】", report);
             Assert.Contains("<img src=\"FREEWAY_111_Batch.jpg\"", report);
             Assert.Contains("<tr><td>1</td><td></td><td></td><td>1111</td><td>1950</td><td>0.57</td><td>100</td><td>100</td><td>1</td><td>C1</td><td></td></tr>", report);
             Assert.Contains("<td>2</td><td>國道1號</td><td>北向</td><td></td>", report);

@@ -159,6 +159,7 @@ namespace FREEWAY_111.Tests
             Ui.Get<TabControl>(form, "tabs").SelectedIndex = 1;
 
             string report = File.ReadAllText(Path.Combine(SysFuns.ModuleDataPath(SysFuns.THCSModules.FREEWAY_111), form.Text + ".htm"));
+            Assert.Contains("<h2>基本資料</h2>", report);
             Assert.Contains("id=\"txtPeople\">王小明", report);
             Assert.Contains("id=\"avph1\">3000", report);
             Assert.Contains("id=\"aLos\">C1", report);

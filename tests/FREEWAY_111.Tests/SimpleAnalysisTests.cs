@@ -67,6 +67,18 @@ namespace FREEWAY_111.Tests
         }
 
         [Fact]
+        public void OperationAfterAnOverCapacityPlanGivesTheOperationResultAndBack()
+        {
+            C<RadioButton>("rdoPlan").Checked = true;
+            Set("nudQ60", 4000);
+            C<RadioButton>("rdoRun").Checked = true;
+            Assert.Equal(new[] { "1111", "1950", "0.57", "100", "1", "C1" }, Results());
+
+            C<RadioButton>("rdoPlan").Checked = true;
+            Assert.Equal(new[] { "2222", "1950", "1.14", "", "", "F-" }, Results());
+        }
+
+        [Fact]
         public void ManualModeAnalysesOnlyWithTheButtonAndRefusesABadVehicleMix()
         {
             Ui.Click(main, "mnuManualMode");

@@ -1462,6 +1462,7 @@ namespace FREEWAY_111
                 setSavePlan.Add(ss);
                 if (setSaveRun.Count != 0)
                 {
+                    txtS.Text = setSaveRun[0].rate.ToString();
                     nudLane.Value = setSaveRun[0].lane;
                     nudLaneWidth.Value = (decimal)setSaveRun[0].laneWidth;
                     nudShoulderWidth.Value = (decimal)setSaveRun[0].shoulderWidth;
@@ -1477,7 +1478,6 @@ namespace FREEWAY_111
                     nudPc.Value = (decimal)setSaveRun[0].pc;
                     nudPsu.Value = (decimal)setSaveRun[0].psu;
                     nudPt4.Value = (decimal)setSaveRun[0].pt4;
-                    txtS.Text = setSaveRun[0].rate.ToString();
                 }
                 else
                 {
