@@ -32,6 +32,11 @@ namespace FREEWAY_111
                 get { return m_value; }
                 set { m_value = value; }
             }
+
+            public override string ToString()
+            {
+                return m_display;
+            }
         }
 
 
@@ -284,6 +289,14 @@ namespace FREEWAY_111
                 FillInDataToGridView(true);
 
             #endregion
+
+            //使用車種改為各儲存格唯讀 (Mono 不讓唯讀欄位中的儲存格編輯)
+            for (int i = 4; i <= 6; i++)
+            {
+                dgv.Columns[i].ReadOnly = false;
+                foreach (DataGridViewRow row in dgv.Rows)
+                    row.Cells[i].ReadOnly = true;
+            }
         }
         #region FillInDataToGridView(bool isInitialization)
         /// <summary>

@@ -41,6 +41,10 @@ namespace FREEWAY_111
                     this.m_value = value;
                 }
             }
+            public override string ToString()
+            {
+                return this.m_display;
+            }
         }
         string userUICulture = Thread.CurrentThread.CurrentUICulture.Name;
         private bool selectedLeft = false;

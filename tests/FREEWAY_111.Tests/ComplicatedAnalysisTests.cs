@@ -130,6 +130,39 @@ namespace FREEWAY_111.Tests
         }
 
         [Fact]
+        public void LaneDialogsKeepTheItemsPickedInTheirDropDowns()
+        {
+            // Mono's grid keeps the picked item itself as the cell's value
+            Ui.Answer(() => Ui.Click(form, "btnSelection1Left"), Ui.Act<Selection1>(d =>
+            {
+                Ui.Get<ComboBox>(d, "cboHorizontalAlignment").SelectedIndex = 1;
+                DataGridViewRow row = Ui.Get<DataGridView>(d, "dgvLane").Rows[0];
+                row.Cells[1].Value = ((DataGridViewComboBoxCell)row.Cells[1]).Items[0];
+                row.Cells[2].Value = 0;
+                row.Cells[3].Value = 1.0;
+                Ui.Click(d, "btnConfirm");
+            }));
+            Ui.Answer(() => Ui.Click(form, "btnSelection3Left"), Ui.Act<Selection3>(d =>
+            {
+                DataGridView dgv = Ui.Get<DataGridView>(d, "dgv");
+                foreach (int column in new[] { 3, 4 })      // the vehicle type opens once the control way is picked
+                {
+                    dgv.CurrentCell = dgv.Rows[0].Cells[column];
+                    if (dgv.BeginEdit(false))
+                        ((ComboBox)dgv.EditingControl).SelectedIndex = column == 3 ? 0 : 2;
+                    dgv.EndEdit();
+                }
+                Ui.Click(d, "btnConfirm");
+                d.Close();
+            }));
+
+            Assert.Equal(DependentLaneType.Shoulder, Assert.Single(form.shortLanesLeft).iType);
+            ReservedLane lane = form.reservedLaneLeft[0];
+            Assert.Equal(ControlWay.A, lane.controlWay);
+            Assert.Equal(CarType.Tour, lane.carType1);
+        }
+
+        [Fact]
         public void GradeDialogRejectsGradesSteeperThan12Percent()
         {
             var messages = Ui.Answer(() => Ui.Click(form, "btnSelection4Left"), Ui.Act<Selection4>(d =>
