@@ -690,9 +690,11 @@ namespace FREEWAY_111
             #region 確認GridView的資料，並且放進lanes中
 
             //備份
+            lanes_temp = new List<ReservedLane>();
             lanes.ForEach(i => lanes_temp.Add(i));
             lanes.Clear();
 
+            hovlanes_temp = new List<HOVLane>();
             hovlanes.ForEach(i => hovlanes_temp.Add(i));
             hovlanes.Clear();
 
@@ -907,6 +909,7 @@ namespace FREEWAY_111
             {
                 String str = userUICulture == "zh-TW" ? "輸入欄位有誤,請檢查資料是否正確!" : "Please check the advance setting.";
                 MessageBox.Show(str);
+                recovery();
             }
             #endregion
             #endregion
@@ -919,6 +922,8 @@ namespace FREEWAY_111
         /// 
         private void recovery()
         {
+            lanes = lanes_temp;
+            hovlanes = hovlanes_temp;
             if (selectedLeft)
             {
                 parent.reservedLaneLeft = lanes_temp;
@@ -932,6 +937,7 @@ namespace FREEWAY_111
         }
         private void recoveryhov()
         {
+            hovlanes = hovlanes_temp;
             if (selectedLeft)
             {
                 parent.HOVLaneLeft = hovlanes_temp;
@@ -1109,29 +1115,22 @@ namespace FREEWAY_111
         
         private void dgv_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            //共用的編輯下拉選單先移除前次未觸發的事件
+            if (e.Control is ComboBox)
+            {
+                ((ComboBox)e.Control).SelectedIndexChanged -= new EventHandler(CarType1_SelectedIndexChanged);
+                ((ComboBox)e.Control).SelectedIndexChanged -= new EventHandler(CarType2_SelectedIndexChanged);
+                ((ComboBox)e.Control).SelectedIndexChanged -= new EventHandler(CarType3_SelectedIndexChanged);
+            }
+
             // make changes to the text
             if (dgv.CurrentCell.ColumnIndex == 3)
             {
-                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value = "";
-                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
-                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
-
                 ((ComboBox)e.Control).SelectedIndexChanged += new EventHandler(CarType1_SelectedIndexChanged);
-
-                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[1].Value = "";
-                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[2].Value = "";
-                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[3].Value = "";
-                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value = "";
-                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
-                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
-                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[7].Value = "";
-                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[8].Value = "";
             }
 
             if (dgv.CurrentCell.ColumnIndex == 4)
             {
-                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
-                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
                 if (dgv.Rows[dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "非專用道" || dgv.Rows[dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "Non-restricted Lane")
                 {
                     dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].ReadOnly = true;
@@ -1144,7 +1143,6 @@ namespace FREEWAY_111
 
             if (dgv.CurrentCell.ColumnIndex == 5)
             {
-                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
                 if (dgv.Rows[dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "非專用道" || dgv.Rows[dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "Non-restricted Lane"
                     || dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value == null)
                 {
@@ -1168,18 +1166,37 @@ namespace FREEWAY_111
 
         private void CarType3_SelectedIndexChanged(object sender, EventArgs e)
         {
+            //選取未改變儲存格的值(如開啟編輯時)則不動作
+            if (Convert.ToString(((ComboBox)sender).SelectedItem) == Convert.ToString(dgv.CurrentCell.Value)) return;
+            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
             dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].ReadOnly = false;
             ((ComboBox)sender).SelectedIndexChanged -= new EventHandler(CarType3_SelectedIndexChanged);
         }
 
         private void CarType2_SelectedIndexChanged(object sender, EventArgs e)//select second
         {
+            if (Convert.ToString(((ComboBox)sender).SelectedItem) == Convert.ToString(dgv.CurrentCell.Value)) return;
+            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
+            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
             dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].ReadOnly = false;
             ((ComboBox)sender).SelectedIndexChanged -= new EventHandler(CarType2_SelectedIndexChanged);
         }
 
         private void CarType1_SelectedIndexChanged(object sender, EventArgs e)//select first
         {
+            if (Convert.ToString(((ComboBox)sender).SelectedItem) == Convert.ToString(dgv.CurrentCell.Value)) return;
+            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value = "";
+            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
+            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
+
+            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[1].Value = "";
+            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[2].Value = "";
+            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[3].Value = "";
+            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value = "";
+            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
+            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
+            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[7].Value = "";
+            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[8].Value = "";
             dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].ReadOnly = false;
             ((ComboBox)sender).SelectedIndexChanged -= new EventHandler(CarType1_SelectedIndexChanged);
         }

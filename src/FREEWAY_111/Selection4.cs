@@ -22,6 +22,8 @@ namespace FREEWAY_111
 
 		private List<Elevation> elevations = new List<Elevation>();
 
+		private List<Elevation> elevations_temp = new List<Elevation>();
+
 		private List<Slope> slopes = new List<Slope>();
 
 		private List<Slope> slopes_temp = new List<Slope>();
@@ -336,7 +338,9 @@ namespace FREEWAY_111
 
 		private void btnConfirm_Click(object sender, EventArgs e)
 		{
+			this.elevations_temp = new List<Elevation>(this.elevations);
 			this.elevations.Clear();
+			this.slopes_temp = new List<Slope>();
 			this.slopes.ForEach(new Action<Slope>(delegate(Slope i)
 			{
 				this.slopes_temp.Add(i);
@@ -472,18 +476,23 @@ namespace FREEWAY_111
 				catch
 				{
 					MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "輸入欄位有誤,請檢查資料是否正確!" : "Please check the advance setting.");
+					this.recovery();
 				}
 			}
 		}
 
 		private void recovery()
 		{
+			this.slopes = this.slopes_temp;
+			this.elevations = this.elevations_temp;
 			if (this.selectedLeft)
 			{
 				this.parent.slopeLeft = this.slopes_temp;
+				this.parent.elevationLeft = this.elevations_temp;
 				return;
 			}
 			this.parent.slopeRight = this.slopes_temp;
+			this.parent.elevationRight = this.elevations_temp;
 		}
 	}
 }

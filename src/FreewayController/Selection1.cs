@@ -193,6 +193,7 @@ namespace FREEWAY_111
 
         private void btnConfirm_Click(object sender, EventArgs e)
         {
+            lanes_temp = new List<DependentLane>();
             lanes.ForEach(i => lanes_temp.Add(i));
             lanes.Clear();
             try
@@ -319,10 +320,12 @@ namespace FREEWAY_111
             catch {
                 string text = userUICulture == "zh-TW" ? "輸入欄位有誤,請檢查資料是否正確!": "Please check the advance setting.";
                 MessageBox.Show(text);
+                recovery();
             }
         }
         private void recovery()
         {
+            lanes = lanes_temp;
             if (this.selectedLeft)
             {
                 parent.shortLanesLeft = lanes_temp;

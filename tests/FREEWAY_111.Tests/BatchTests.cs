@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using THCSCommon;
 using Xunit;
@@ -162,7 +163,7 @@ namespace FREEWAY_111.Tests
             Add().Cells[0].Tag = new[] { new Point(100, 100), new Point(300, 100) };   // as the CSV import puts them
             DataGridViewRow blank = Add(null, null, null, null, null, null, null, null, null, "50");
             blank.Cells[1].Value = "國道1號";
-            blank.Cells[2].Value = "北向";
+            blank.Cells[2].Value = "<北向>";
             blank.Cells[0].Tag = new[] { new Point(100, 300), new Point(300, 300) };
 
             Tab(1);
@@ -173,7 +174,7 @@ namespace FREEWAY_111.Tests
             Assert.DoesNotContain("【DATA】", report);
             Assert.Contains("<img src=\"FREEWAY_111_Batch.jpg\"", report);
             Assert.Contains("<tr><td>1</td><td></td><td></td><td>1111</td><td>1950</td><td>0.57</td><td>100</td><td>100</td><td>1</td><td>C1</td><td></td></tr>", report);
-            Assert.Contains("<td>2</td><td>國道1號</td><td>北向</td><td></td>", report);
+            Assert.Contains("<td>2</td><td>" + WebUtility.HtmlEncode("國道1號") + "</td><td>&lt;" + WebUtility.HtmlEncode("北向") + "&gt;</td><td></td>", report);
             Assert.True(Ui.Get<ToolStripButton>(form, "tbPrintReport").Enabled);
             using (FileStream stream = File.OpenRead(jpg))
             using (Bitmap map = new Bitmap(stream))
@@ -187,6 +188,21 @@ namespace FREEWAY_111.Tests
         static void AssertNear(Color expected, Color actual)
         {
             Assert.True(Math.Abs(expected.R - actual.R) + Math.Abs(expected.G - actual.G) + Math.Abs(expected.B - actual.B) < 60, expected + " ~ " + actual);
+        }
+
+        [Fact]
+        public void SavedBatchOpensWithItsRowsAndTabs()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "batch.fwfb");
+            Add("3").Cells[1].Value = "國道1號";
+            Ui.Answer(() => form.SaveFWFBFiles(path));
+
+            frmBatchForm opened = new frmBatchForm(path, main);
+            Ui.Answer(() => opened.Show());
+
+            Assert.Equal("國道1號", Ui.Get<DataGridView>(opened, "dgvBatchIN").Rows[0].Cells[1].Value);
+            Assert.Equal(new[] { "tabBatchIN", "tabBatchOUT", "tabReport" }, Ui.Get<TabControl>(opened, "tabBatch").TabPages.Cast<TabPage>().Select(p => p.Name));
+            File.Delete(path);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using THCSCommon;
@@ -160,6 +161,57 @@ namespace FREEWAY_111.Tests
             ReservedLane lane = form.reservedLaneLeft[0];
             Assert.Equal(ControlWay.A, lane.controlWay);
             Assert.Equal(CarType.Tour, lane.carType1);
+
+            // entering the right-of-way cell again, without picking, keeps the vehicle type
+            var messages = Ui.Answer(() => Ui.Click(form, "btnSelection3Left"), Ui.Act<Selection3>(d =>
+            {
+                DataGridView dgv = Ui.Get<DataGridView>(d, "dgv");
+                dgv.CurrentCell = dgv.Rows[0].Cells[3];
+                dgv.BeginEdit(false);
+                dgv.EndEdit();
+                Ui.Click(d, "btnConfirm");
+                d.Close();
+            }));
+            Assert.Empty(messages);
+            Assert.Equal(CarType.Tour, form.reservedLaneLeft[0].carType1);
+        }
+
+        [Fact]
+        public void LaneDialogsGiveBackTheOldListsWhenConfirmFailsAgain()
+        {
+            Ui.Get<NumericUpDown>(form, "nudNfastLeft").Value = 5;
+            form.shortLanesLeft.Add(new DependentLane(DependentLaneType.Hill, 0.2, 0.5, 1, 3.5));
+            form.slopeLeft.Add(new Slope(0, 1.0, 3));
+
+            Ui.Answer(() => Ui.Click(form, "btnSelection3Left"), Ui.Act<Selection3>(d =>
+            {
+                Ui.Get<DataGridView>(d, "dgv").Rows[2].Cells[2].Value = 1.5;   // beyond the link
+                Ui.Click(d, "btnConfirm");
+                Ui.Click(d, "btnConfirm");
+                d.Close();
+            }));
+            Ui.Answer(() => Ui.Click(form, "btnSelection4Left"), Ui.Act<Selection4>(d =>
+            {
+                Ui.Get<DataGridView>(d, "dgv1").Rows[0].Cells[2].Value = 0.5;   // not the link's end
+                Ui.Click(d, "btnConfirm");
+                Ui.Click(d, "btnConfirm");
+                d.Close();
+            }));
+            var messages = Ui.Answer(() => Ui.Click(form, "btnSelection1Left"), Ui.Act<Selection1>(d =>
+            {
+                DataGridViewRow row = Ui.Get<DataGridView>(d, "dgvLane").Rows[0];
+                row.Cells[3].Value = 2.0;
+                Ui.Click(d, "btnConfirm");
+                row.Cells[3].Value = 0.5;
+                Ui.Click(d, "btnConfirm");
+                Ui.Click(d, "btnConfirm");
+                d.Close();
+            }));
+
+            Assert.Empty(form.reservedLaneLeft);
+            Assert.Equal(1.0, Assert.Single(form.slopeLeft).end);
+            Assert.Equal(new[] { "車道設定超出節線長度", "車道數+爬坡道車道數加總不能超過 5", "車道數+爬坡道車道數加總不能超過 5" }, messages);
+            Assert.Equal(0.2, Assert.Single(form.shortLanesLeft).startPoint);
         }
 
         [Fact]
@@ -180,6 +232,15 @@ namespace FREEWAY_111.Tests
 
             Assert.Equal(new[] { "坡度範圍須介於-12%~12%" }, messages);
             Assert.Equal(new[] { 100.0, 150.0 }, form.elevationLeft.Select(e => e.elevation));
+
+            // a refused change, then closing, keeps the grades already set
+            Ui.Answer(() => Ui.Click(form, "btnSelection4Left"), Ui.Act<Selection4>(d =>
+            {
+                Ui.Get<DataGridView>(d, "dgv2").Rows[1].Cells[2].Value = 250;
+                Ui.Click(d, "btnConfirm");
+                d.Close();
+            }));
+            Assert.Equal(new[] { 100.0, 150.0 }, form.elevationLeft.Select(e => e.elevation));
         }
 
         [Fact]
@@ -187,13 +248,15 @@ namespace FREEWAY_111.Tests
         {
             Fill(Ui.Get<DataGridView>(form, "dgv601"), 3000, 80, 5, 10, 3, 2);
             Ui.Get<TextBox>(form, "txtPeople").Text = "王小明";
+            Ui.Get<TextBox>(form, "txtCompany").Text = "<b>MOTC</b>";
             Ui.Answer(() => Ui.Click(form, "btnAnalysis"));
 
             Ui.Get<TabControl>(form, "tabs").SelectedIndex = 1;
 
             string report = File.ReadAllText(Path.Combine(SysFuns.ModuleDataPath(SysFuns.THCSModules.FREEWAY_111), form.Text + ".htm"));
             Assert.Contains("<h2>基本資料</h2>", report);
-            Assert.Contains("id=\"txtPeople\">王小明", report);
+            Assert.Contains("id=\"txtPeople\">" + WebUtility.HtmlEncode("王小明"), report);   // Mono writes the Chinese as character references
+            Assert.Contains("id=\"txtCompany\">&lt;b&gt;MOTC&lt;/b&gt;<", report);
             Assert.Contains("id=\"avph1\">3000", report);
             Assert.Contains("id=\"aLos\">C1", report);
             Assert.Contains(form.Text + ".jpg", report);

@@ -23,9 +23,9 @@ namespace FREEWAY_111.Tests
             Assert.Equal(109, vf);
             Assert.Equal(1601, qmax);
             Assert.Equal(906, q15e);
-            Assert.Equal(92, v);
+            Assert.Equal(101, v);
             Assert.Equal(0.57, vc);
-            Assert.Equal("B5", f.los(vc, f.u(v, 100)));
+            Assert.Equal("B3", f.los(vc, f.u(v, 100)));
         }
 
         [Fact]
@@ -51,7 +51,7 @@ namespace FREEWAY_111.Tests
             Assert.Equal(58, f.v(90, 2000));   // tabulated curve
             Assert.Equal(51, f.v(80, 2000));
             Assert.Equal(55, f.v(85, 2000));   // between the 80 and 90 curves
-            Assert.Equal(55, f.v(95, 2000));   // above 90, from the 80 and 90 curves
+            Assert.Equal(62, f.v(95, 2000));   // above 90, extended up from the 90 curve
             Assert.True(f.v(15, 500) < f.v(20, 500));   // below 20, extended down
         }
 

@@ -138,6 +138,18 @@ namespace FREEWAY_111.Tests
         }
 
         [Fact]
+        public void ReportCommandsPassOverAWindowWithoutAReport()
+        {
+            main = Start(false, false);
+            Ui.Click(main, "mnuBatch");
+
+            foreach (string command in new[] { "tbPrint", "mnuPrint", "mnuPrintPreview", "mnuPrintSetup", "mnuExport" })
+                Ui.Click(main, command);
+
+            Assert.IsType<frmBatchForm>(main.ActiveMdiChild);
+        }
+
+        [Fact]
         public void EditMenuCutsPastesCopiesAndUndoesInTheActiveTextBox()
         {
             main = Start(true, true);

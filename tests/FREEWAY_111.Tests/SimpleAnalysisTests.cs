@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -106,13 +107,15 @@ namespace FREEWAY_111.Tests
             C<RadioButton>(kind).Checked = true;
             foreach (string box in new[] { "txtPeople", "txtCompany", "txtBoss", "txtPeriod", "txtProject", "txtPath", "txtStoE", "txtAnalysisYear" })
                 C<TextBox>(box).Text = box + "值";
+            C<TextBox>("txtPeople").Text = "A&B <i>";
 
             C<TabControl>("tabs").SelectedTab = C<TabPage>("tabReport");
 
             string html = File.ReadAllText(Path.Combine(SysFuns.ModuleDataPath(SysFuns.THCSModules.FREEWAY), form.Text + ".htm"));
             Assert.Contains("<title>高速公路基本路段容量分析報表 — " + title, html);
             Assert.Contains("id=\"aAnalyticalType\">" + title + "<", html);
-            Assert.Contains("id=\"txtStoE\">txtStoE值<", html);
+            Assert.Contains("id=\"txtStoE\">" + WebUtility.HtmlEncode("txtStoE值") + "<", html);
+            Assert.Contains("id=\"txtPeople\">A&amp;B &lt;i&gt;<", html);
             Assert.Contains("id=\"aLos\">" + C<TextBox>("txtLos").Text + "<", html);
             Assert.Empty(Regex.Matches(html, "id=\"\\w+\"></"));
         }

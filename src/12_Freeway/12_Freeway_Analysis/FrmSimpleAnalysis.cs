@@ -664,7 +664,7 @@ namespace FREEWAY_111
             string mmsFilename = System.IO.File.Exists(this.Text) ? Path.GetFileNameWithoutExtension(this.Text) : this.Text;
             string strPath = THCSCommon.SysFuns.appPath;
            
-                if (Thread.CurrentThread.CurrentUICulture.Name == "en")
+                if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "en")
                 {
                     if (rdoRun.Checked)
                     {
@@ -693,24 +693,24 @@ namespace FREEWAY_111
 
             //tab-info資訊
             string strTitle = "id=\"txtPeople\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtPeople.Text);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtPeople.Text));
             strTitle = "id=\"txtCompany\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtCompany.Text);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtCompany.Text));
             strTitle = "id=\"txtBoss\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtBoss.Text);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtBoss.Text));
             strTitle = "id=\"txtPeriod\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtPeriod.Text);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtPeriod.Text));
             strTitle = "id=\"txtProject\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtProject.Text);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtProject.Text));
             strTitle = "id=\"txtPath\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtPath.Text);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtPath.Text));
             strTitle = "id=\"txtStoE\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtStoE.Text);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtStoE.Text));
             strTitle = "id=\"dtpDate\">";
             strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, dtpDate.Text);
             //表格最後--分析年限
             strTitle = "id=\"txtAnalysisYear\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtAnalysisYear.Text);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtAnalysisYear.Text));
 
             // tab-analysis資訊
             if (rdoRun.Checked)
@@ -917,10 +917,12 @@ namespace FREEWAY_111
                 System.IO.Directory.CreateDirectory(strPath);
             }
             strPath = strPath + @"\" + mmsFilename + ".htm";
-            StreamWriter SW = new StreamWriter(strPath, false, Encoding.Default);
-            SW.Write(strModLineRoadway);
-            SW.Flush();
-            SW.Close();
+            using (StreamWriter SW = new StreamWriter(strPath, false, Encoding.Default))
+            {
+                SW.Write(strModLineRoadway);
+                SW.Flush();
+                SW.Close();
+            }
             htmlbrowser.Navigate(new Uri(strPath));
             this.Cursor = Cursors.Default;
         }
@@ -970,6 +972,7 @@ namespace FREEWAY_111
             }
             finally
             {
+                zip.Dispose();
                 //--刪除暫存檔
                 if (File.Exists(temPath + "\\" + strXmlfFile)) File.Delete(temPath + "\\" + strXmlfFile);
                 if (File.Exists(temPath + "\\" + fileNameAll)) File.Delete(temPath + "\\" + fileNameAll);
@@ -999,9 +1002,10 @@ namespace FREEWAY_111
             string strXmlfile = string.Empty;   //xml檔
 
             ZipFile zip = new ZipFile(Encoding.UTF8);
+            ZipFile zFiles = null;
             try
             {
-                ZipFile zFiles = ZipFile.Read(strPath);     //讀取壓縮檔
+                zFiles = ZipFile.Read(strPath);     //讀取壓縮檔
                 foreach (ZipEntry s in zFiles)
                 {//尋找檔案
                     if (Path.GetExtension(s.FileName) == ".mmx")
@@ -1020,6 +1024,7 @@ namespace FREEWAY_111
             }
             catch (Exception ex)
             {
+                if (zFiles != null) zFiles.Dispose();
                 string displayError = SysFuns.GetContentMsg("XmlError-FormatError", strPath, CultureInfo.CurrentUICulture.Name) + "\n";
                 MessageBox.Show(displayError, "程式訊息...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SysFuns.WriteErrLog(ex, SysFuns.THCSModules.FREEWAY, "ReadFREEWAYFiles");
@@ -1173,6 +1178,7 @@ namespace FREEWAY_111
             catch (Exception ex)
             {
                 SysFuns.WriteErrLog(ex, SysFuns.THCSModules.FREEWAY, "SaveFileToXml()");
+                throw;
             }
         }
 

@@ -291,7 +291,7 @@ namespace FREEWAY_111
             }
 
             try { xmlDoc.Save(strPath); }
-            catch (Exception exc) { SysFuns.WriteErrLog(exc, SysFuns.THCSModules.FREEWAY_111, "SaveFileToXml()"); }
+            catch (Exception exc) { SysFuns.WriteErrLog(exc, SysFuns.THCSModules.FREEWAY_111, "SaveFileToXml()"); throw; }
         }
 
         private XmlNode AddXmlNode(XmlDocument xmlDoc, XmlNode PreNode, string NodeName, string NodeContent)

@@ -42,6 +42,7 @@ namespace FREEWAY_111
 
         private void btnConfirm_Click(object sender, EventArgs e)
         {
+            detectors_temp = new List<Detectors>();
             detectors.ForEach(i => detectors_temp.Add(i));
             detectors.Clear();
             odetectors.Clear();
@@ -52,8 +53,6 @@ namespace FREEWAY_111
                 double n3 = (double)warm.Value;
                 double n4 = (double)dur.Value;
                 Setting setting = new Setting(n1, n2, n3, n4);
-                parent.setting = setting;
-                parent.setting601And602GridViews();
                 double distance = 0.0;
                 foreach (DataGridViewRow row in dgv.Rows)
                 {
@@ -74,6 +73,8 @@ namespace FREEWAY_111
                     distance = lid;
                     detectors.Add(lidDetector);
                 }
+                parent.setting = setting;
+                parent.setting601And602GridViews();
                 parent.detectors = detectors;
                 if ((parent as FrmComplicatedAnalysis).detectors.Count() == 0)
                 {
@@ -85,12 +86,14 @@ namespace FREEWAY_111
             catch
             {
                 MessageBox.Show("輸入欄位有誤,請檢查資料是否正確!");
+                recovery();
                 return;
             }
         }
 
         void recovery()
         {
+            detectors = detectors_temp;
             (parent as FrmComplicatedAnalysis).detectors = detectors_temp;
             return;
         }

@@ -68,7 +68,7 @@ namespace FREEWAY
             }
             else
             {
-                if (vf > 90) return (int)Math.Round(((92.7 - (381.2 / (1 + (Math.Exp(-(q15e - 3723.1) / 744.8)))) - (81.3 - (158.6 / (1 + (Math.Exp(-(q15e - 2875.9) / 611.9)))))) / 10 * (vf - 90)) + 81.3 - (158.6 / (1 + (Math.Exp(-(q15e - 2875.9) / 611.9)))), MidpointRounding.AwayFromZero);
+                if (vf > 90) return (int)Math.Round(((92.7 - (381.2 / (1 + (Math.Exp(-(q15e - 3723.1) / 744.8)))) - (81.3 - (158.6 / (1 + (Math.Exp(-(q15e - 2875.9) / 611.9)))))) / 10 * (vf - 90)) + 92.7 - (381.2 / (1 + (Math.Exp(-(q15e - 3723.1) / 744.8)))), MidpointRounding.AwayFromZero);
                 else if (vf > 80 && vf < 90) return (int)Math.Round((92.7 - (381.2 / (1 + (Math.Exp(-(q15e - 3723.1) / 744.8)))) - (81.3 - (158.6 / (1 + (Math.Exp(-(q15e - 2875.9) / 611.9)))))) / 10 * (vf - 80) + 81.3 - (158.6 / (1 + (Math.Exp(-(q15e - 2875.9) / 611.9)))), MidpointRounding.AwayFromZero);
                 else if (vf > 70 && vf < 80) return (int)Math.Round((81.3 - (158.6 / (1 + (Math.Exp(-(q15e - 2875.9) / 611.9)))) - (71.6 - (913.8 / (1 + (Math.Exp(-(q15e - 4530.8) / 724.9)))))) / 10 * (vf - 70) + 71.6 - (913.8 / (1 + (Math.Exp(-(q15e - 4530.8) / 724.9)))), MidpointRounding.AwayFromZero);
                 else if (vf > 60 && vf < 70) return (int)Math.Round((71.6 - (913.8 / (1 + (Math.Exp(-(q15e - 4530.8) / 724.9)))) - (61.0 - (73.8 / (1 + (Math.Exp(-(q15e - 2450.5) / 572.2)))))) / 10 * (vf - 60) + 61.0 - (73.8 / (1 + (Math.Exp(-(q15e - 2450.5) / 572.2)))), MidpointRounding.AwayFromZero);

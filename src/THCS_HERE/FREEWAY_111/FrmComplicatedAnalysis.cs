@@ -22,7 +22,7 @@ namespace FREEWAY_111
             string strFileName = System.IO.File.Exists(this.Text) ? Path.GetFileNameWithoutExtension(this.Text) : this.Text;
             //分析書表格模板
             string strHTMLPath = SysFuns.appPath + @"\Temp\FREEWAY_111";
-            if (Thread.CurrentThread.CurrentUICulture.Name == "en")
+            if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "en")
             {
                 if (chkRightTurnOn.Checked)
                     strHTMLPath = strHTMLPath + @"\CATemp_en.htm";
@@ -44,31 +44,31 @@ namespace FREEWAY_111
             if (strHTML != null)
             {
                 strReplace = @"id=""txtPeople"">";
-                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, this.txtPeople.Text); //分析者
+                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, System.Net.WebUtility.HtmlEncode(this.txtPeople.Text)); //分析者
 
                 strReplace = @"id=""txtCompany"">";
-                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, this.txtCompany.Text); //公司
+                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, System.Net.WebUtility.HtmlEncode(this.txtCompany.Text)); //公司
 
                 strReplace = @"id=""txtBoss"">";
-                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, this.txtBoss.Text); //主管
+                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, System.Net.WebUtility.HtmlEncode(this.txtBoss.Text)); //主管
 
                 strReplace = @"id=""txtPeriod"">";
-                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, this.txtPeriod.Text); //期數
+                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, System.Net.WebUtility.HtmlEncode(this.txtPeriod.Text)); //期數
 
                 strReplace = @"id=""txtProject"">";
-                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, this.txtProject.Text); //計劃名稱
+                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, System.Net.WebUtility.HtmlEncode(this.txtProject.Text)); //計劃名稱
 
                 strReplace = @"id=""txtPath"">";
-                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, this.txtPath.Text); //路線
+                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, System.Net.WebUtility.HtmlEncode(this.txtPath.Text)); //路線
 
                 strReplace = @"id=""txtStoE"">";
-                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, this.txtStoE.Text); //路段
+                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, System.Net.WebUtility.HtmlEncode(this.txtStoE.Text)); //路段
 
                 strReplace = @"id=""dtpDate"">";
                 strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, this.dtpDate.Text); //分析日期
 
                 strReplace = @"id=""txtAnalysisYear"">";
-                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, this.txtAnalysisYear.Text); //分析年度
+                strHTML = strHTML.Insert(strHTML.IndexOf(strReplace) + strReplace.Length, System.Net.WebUtility.HtmlEncode(this.txtAnalysisYear.Text)); //分析年度
 
                 //=============================================================================
                 //參數表
@@ -505,10 +505,12 @@ namespace FREEWAY_111
                 Directory.CreateDirectory(strHTMLPath);
             }
             strHTMLPath = strHTMLPath + @"\" + strFileName;
-            StreamWriter writehtml = new StreamWriter(strHTMLPath, false, Encoding.Default);
-            writehtml.Write(strHTML);
-            writehtml.Flush();
-            writehtml.Close();
+            using (StreamWriter writehtml = new StreamWriter(strHTMLPath, false, Encoding.Default))
+            {
+                writehtml.Write(strHTML);
+                writehtml.Flush();
+                writehtml.Close();
+            }
 
             this.htmlbrowser.Navigate(new Uri(strHTMLPath));
 
@@ -556,6 +558,7 @@ namespace FREEWAY_111
             }
             finally
             {
+                zip.Dispose();
                 if (System.IO.File.Exists(strTmpFolder + @"\" + strFile2))
                     System.IO.File.Delete(strTmpFolder + @"\" + strFile2);
 
@@ -584,9 +587,10 @@ namespace FREEWAY_111
             string strDmxFile = string.Empty;
 
             ZipFile zip = new ZipFile(Encoding.UTF8);
+            ZipFile _reader = null;
             try
             {
-                ZipFile _reader = ZipFile.Read(strPath);
+                _reader = ZipFile.Read(strPath);
                 foreach (ZipEntry entry in _reader)
                 {
                     if (!IsEntryInsideFolder(strFile, entry.FileName))
@@ -606,6 +610,7 @@ namespace FREEWAY_111
             }
             catch (Exception ex)
             {
+                if (_reader != null) _reader.Dispose();
                 string msg = SysFuns.GetContentMsg("XmlError-FormatError", strPath, CultureInfo.CurrentUICulture.Name) + "\n";
                 MessageBox.Show(msg, "程式訊息...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SysFuns.WriteErrLog(ex, SysFuns.THCSModules.FREEWAY_111, "ReadFREEWAYFiles");

@@ -112,7 +112,7 @@ namespace FREEWAY_111
                 this.Text = "FREEWAY_111_Batch";
             }
 
-            TabPage tpgSectionMap = this.tabBatch.TabPages[1];
+            TabPage tpgSectionMap = this.tabBatchMap;
             this.tabBatch.TabPages.Remove(tpgSectionMap);
         }
 
@@ -574,7 +574,7 @@ namespace FREEWAY_111
                 sbReportData.Append("<tr>");
                 for (int i = 0; i < dgvBatchOUT.Columns.Count; i++) {
                     sbReportData.Append("<td>");
-                    sbReportData.Append(dgvBatchOUT.Rows[row].Cells[i].Value.ToString());
+                    sbReportData.Append(System.Net.WebUtility.HtmlEncode(dgvBatchOUT.Rows[row].Cells[i].Value.ToString()));
                     sbReportData.Append("</td>");
                 }
                 sbReportData.Append("</tr>");
@@ -587,7 +587,7 @@ namespace FREEWAY_111
         private void BindHtml(string FileName, string strData)
         {
             string strPath1 = SysFuns.appPath + @"\Temp\FREEWAY_111\";
-            if (System.Threading.Thread.CurrentThread.CurrentUICulture.Name == "en") {
+            if (System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "en") {
                 strPath1 += @"FwfBatchTemp_en.htm";
             }
             else {
@@ -613,10 +613,11 @@ namespace FREEWAY_111
 
             strPath1 = strPath1 + @"\" + FileName + ".htm";
 
-            System.IO.StreamWriter fsWriter = new System.IO.StreamWriter(strPath1, false, System.Text.Encoding.Default);
-            fsWriter.Write(strContent);
-            fsWriter.Flush();
-            fsWriter.Close();
+            using (System.IO.StreamWriter fsWriter = new System.IO.StreamWriter(strPath1, false, System.Text.Encoding.Default)) {
+                fsWriter.Write(strContent);
+                fsWriter.Flush();
+                fsWriter.Close();
+            }
 
             webReport.Navigate(new Uri(strPath1));
         }
@@ -703,6 +704,7 @@ namespace FREEWAY_111
         /// <param name="strPath">String</param>
         public void ReadFWFBFiles(string strPath)
         {
+            Ionic.Zip.ZipFile zip1 = null;
             try {
                 string moduleDataPath = SysFuns.ModuleDataPath(SysFuns.THCSModules.FWFB);
                 string ExtractedFileName = string.Empty;
@@ -710,7 +712,7 @@ namespace FREEWAY_111
                 Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile(Encoding.UTF8);
                 dgvBatchIN.Rows.Clear();
 
-                Ionic.Zip.ZipFile zip1 = Ionic.Zip.ZipFile.Read(strPath);
+                zip1 = Ionic.Zip.ZipFile.Read(strPath);
                 foreach (Ionic.Zip.ZipEntry entry in zip1) {
                     if (!IsInsideFolder(moduleDataPath, entry.FileName)) {
                         continue;
@@ -733,6 +735,7 @@ namespace FREEWAY_111
                 }
             }
             catch (Exception readFileError) {
+                if (zip1 != null) zip1.Dispose();
                 string strMsg = SysFuns.GetContentMsg("XmlError-FormatError", strPath, System.Threading.Thread.CurrentThread.CurrentUICulture.Name) + "\n";
                 MessageBox.Show(strMsg, "程式訊息...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SysFuns.WriteErrLog(readFileError, SysFuns.THCSModules.FWFB, "ReadFWFBFiles()");

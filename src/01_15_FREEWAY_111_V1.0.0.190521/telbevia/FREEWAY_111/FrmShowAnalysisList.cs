@@ -16,7 +16,7 @@ namespace FREEWAY_111
         {
             this.parent = parent;
             InitializeComponent();
-            bool has611 = analysisList.Any(item => item.Count >= 4);
+            bool has611 = analysisList.Any(item => item.Count(v => v != "Error") >= 4);
             colIn611.Visible = has611;
             colOut611.Visible = has611;
             for (int i = 0; i < analysisList.Count; i++)

@@ -319,7 +319,7 @@ namespace FREEWAY_111
         #region Toolbar
         private void tbPrint_Click(object sender, EventArgs e)
         {
-            if (this.MdiChildren.Length != 0)
+            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
             {
                 switch (selection)
                 {
@@ -440,7 +440,7 @@ namespace FREEWAY_111
 
         private void mnuExport_Click(object sender, EventArgs e)
         {
-            if (this.MdiChildren.Length != 0)
+            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
             {
                 switch (selection)
                 {
@@ -460,7 +460,7 @@ namespace FREEWAY_111
 
         private void mnuPrintPreview_Click(object sender, EventArgs e)
         {
-            if (this.MdiChildren.Length != 0)
+            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
             {
                 switch (selection)
                 {
@@ -480,7 +480,7 @@ namespace FREEWAY_111
 
         private void mnuPrint_Click(object sender, EventArgs e)
         {
-            if (this.MdiChildren.Length != 0)
+            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
             {
                 switch (selection)
                 {
@@ -500,7 +500,7 @@ namespace FREEWAY_111
 
         private void mnuPrintSetup_Click(object sender, EventArgs e)
         {
-            if (this.MdiChildren.Length != 0)
+            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
             {
                 switch (selection)
                 {
@@ -628,6 +628,11 @@ namespace FREEWAY_111
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-TW");
                     break;
             }
+            this.FormClosed -= new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
+            this.Load -= new System.EventHandler(this.frmMain_Load);
+            this.SizeChanged -= new System.EventHandler(this.frmMain_SizeChanged);
+            this.DragDrop -= new System.Windows.Forms.DragEventHandler(this.frmMain_DragDrop);
+            this.DragEnter -= new System.Windows.Forms.DragEventHandler(this.frmMain_DragEnter);
             InitializeComponent();
             Ini();            
             switch (Language)
@@ -706,7 +711,7 @@ namespace FREEWAY_111
         private void mnuAbout_Click(object sender, EventArgs e)
         {
             frmAbout frma = new frmAbout();
-            if (Thread.CurrentThread.CurrentUICulture.Name == "en")
+            if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "en")
             {
                 frma.UpdateHistory = Properties.Resources.strUpdateHistory_en;
                 frma.AboutTitle = Properties.Resources.strAboutTitle_en;
@@ -738,7 +743,7 @@ namespace FREEWAY_111
             if (AnalysisMode == 1)
             {
                 IsAutoMode = true;
-                if (Thread.CurrentThread.CurrentUICulture.Name == "en")
+                if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "en")
                 {
                     lblAnalysisMode.Text = "Mode：[Automatic]";
                 }
@@ -763,7 +768,7 @@ namespace FREEWAY_111
             else
             {
                 IsAutoMode = false;
-                if (Thread.CurrentThread.CurrentUICulture.Name == "en")
+                if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "en")
                 {
                     lblAnalysisMode.Text = "Mode：[Manual]";
                 }
