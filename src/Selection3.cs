@@ -1166,37 +1166,41 @@ namespace FREEWAY_111
 
         private void CarType3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            //選取未改變儲存格的值(如開啟編輯時)則不動作
-            if (Convert.ToString(((ComboBox)sender).SelectedItem) == Convert.ToString(dgv.CurrentCell.Value)) return;
-            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
+            //選取與儲存格相同的值(如開啟編輯時)則不清除
+            if (Convert.ToString(((ComboBox)sender).SelectedItem) != Convert.ToString(dgv.CurrentCell.Value))
+                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
             dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].ReadOnly = false;
             ((ComboBox)sender).SelectedIndexChanged -= new EventHandler(CarType3_SelectedIndexChanged);
         }
 
         private void CarType2_SelectedIndexChanged(object sender, EventArgs e)//select second
         {
-            if (Convert.ToString(((ComboBox)sender).SelectedItem) == Convert.ToString(dgv.CurrentCell.Value)) return;
-            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
-            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
+            if (Convert.ToString(((ComboBox)sender).SelectedItem) != Convert.ToString(dgv.CurrentCell.Value))
+            {
+                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
+                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
+            }
             dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].ReadOnly = false;
             ((ComboBox)sender).SelectedIndexChanged -= new EventHandler(CarType2_SelectedIndexChanged);
         }
 
         private void CarType1_SelectedIndexChanged(object sender, EventArgs e)//select first
         {
-            if (Convert.ToString(((ComboBox)sender).SelectedItem) == Convert.ToString(dgv.CurrentCell.Value)) return;
-            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value = "";
-            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
-            dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
+            if (Convert.ToString(((ComboBox)sender).SelectedItem) != Convert.ToString(dgv.CurrentCell.Value))
+            {
+                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value = "";
+                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
+                dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
 
-            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[1].Value = "";
-            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[2].Value = "";
-            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[3].Value = "";
-            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value = "";
-            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
-            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
-            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[7].Value = "";
-            dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[8].Value = "";
+                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[1].Value = "";
+                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[2].Value = "";
+                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[3].Value = "";
+                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value = "";
+                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
+                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
+                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[7].Value = "";
+                dgv2.Rows[dgv.CurrentCell.RowIndex].Cells[8].Value = "";
+            }
             dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].ReadOnly = false;
             ((ComboBox)sender).SelectedIndexChanged -= new EventHandler(CarType1_SelectedIndexChanged);
         }
