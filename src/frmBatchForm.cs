@@ -473,25 +473,25 @@ namespace FREEWAY_111
                 if ((double.Parse(drIN.Cells[12].Value.ToString()) + double.Parse(drIN.Cells[13].Value.ToString()) + double.Parse(drIN.Cells[14].Value.ToString())) == 100) {
                     //分析準備
                     int N = int.Parse(drIN.Cells[3].Value.ToString());
-                    bool HasOpenSro = ((drIN.Cells[4].Value.ToString() == "True") ? false : true);
-                    int vf = int.Parse(drIN.Cells[5].Value.ToString());
-                    int vc = int.Parse(drIN.Cells[6].Value.ToString());
+                    bool noOpenShoulder = ((drIN.Cells[4].Value.ToString() == "True") ? false : true);
+                    int VL = int.Parse(drIN.Cells[5].Value.ToString());
+                    int vf = int.Parse(drIN.Cells[6].Value.ToString());
                     int Q = int.Parse(drIN.Cells[7].Value.ToString());
                     double PHF = double.Parse(drIN.Cells[8].Value.ToString());
                     int S = int.Parse(drIN.Cells[9].Value.ToString());
-                    double Et = double.Parse(drIN.Cells[10].Value.ToString());
-                    double Etsu = double.Parse(drIN.Cells[11].Value.ToString());
-                    double Epsu = double.Parse(drIN.Cells[12].Value.ToString());
-                    double Ept4 = double.Parse(drIN.Cells[13].Value.ToString());
-                    double Epsu4 = double.Parse(drIN.Cells[14].Value.ToString());
+                    double Esu = double.Parse(drIN.Cells[10].Value.ToString());
+                    double Et4 = double.Parse(drIN.Cells[11].Value.ToString());
+                    double Pcar = double.Parse(drIN.Cells[12].Value.ToString());
+                    double Psu = double.Parse(drIN.Cells[13].Value.ToString());
+                    double Pt4 = double.Parse(drIN.Cells[14].Value.ToString());
                     //分析準備完成開始分析
-                    double Qe = FreeWayFuns.getQe(N, Q, PHF, Ept4, Epsu4, Et, Etsu, HasOpenSro);
-                    double qmax = FreeWayFuns.getQmax(N, vc, HasOpenSro);
-                    double vAvgC = FreeWayFuns.getVC(Qe, qmax);
-                    double SVL = FreeWayFuns.getSVL(vf, S);
+                    double Qe = FreeWayFuns.getQe(N, Q, PHF, Psu, Pt4, Esu, Et4, noOpenShoulder);
+                    double qmax = FreeWayFuns.getQmax(N, vf, noOpenShoulder);
+                    double VC = FreeWayFuns.getVC(Qe, qmax);
+                    double SVL = FreeWayFuns.getSVL(VL, S);
 
                     //分析完成進行結果檢查
-                    FreeWayResult fwyResult = FreeWayFuns.FreeWayNoTerrainResult(Qe, qmax, vAvgC, vf, S, SVL);
+                    FreeWayResult fwyResult = FreeWayFuns.FreeWayNoTerrainResult(Qe, qmax, VC, VL, S, SVL);
                     //分析結果寫入列表
                     AddBatchOutRow(drIN, fwyResult);
                 }
