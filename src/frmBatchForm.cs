@@ -204,7 +204,7 @@ namespace FREEWAY_111
         {
             switch (e.KeyValue)
             {
-                case 46:
+                case (int)Keys.Delete:
                     DelSelectedRows();
                     break;
             }
@@ -637,7 +637,7 @@ namespace FREEWAY_111
         /// <param name="strPath">String</param>
         public void SaveFWFBFiles(string strPath)
         {
-            bool isSuccussed = false;
+            bool isSucceeded = false;
 
             string TempPath = SysFuns.ModuleDataPath(SysFuns.THCSModules.FWFB);
             string fileName = System.IO.Path.GetFileName(strPath);
@@ -662,7 +662,7 @@ namespace FREEWAY_111
                 zip.Save(TempPath + @"\" + System.IO.Path.GetFileName(strPath));
 
                 System.IO.File.Copy(TempPath + @"\" + fileName, strPath, true);
-                isSuccussed = true;
+                isSucceeded = true;
             }
             catch (Exception WriteEx) {
                 if (WriteEx.GetType() == typeof(UnauthorizedAccessException)) {
@@ -671,7 +671,7 @@ namespace FREEWAY_111
                         if (System.IO.File.Exists(TempPath + @"\" + fileName)) {
                             strPath = MyDir + @"\" + System.IO.Path.GetFileName(strPath);
                             System.IO.File.Copy(TempPath + @"\" + fileName, strPath, true);
-                            isSuccussed = true;
+                            isSucceeded = true;
                         }
                     }
                 }
@@ -687,7 +687,7 @@ namespace FREEWAY_111
                     System.IO.File.Delete(TempPath + @"\" + fileName);
                 }
 
-                if (isSuccussed) {
+                if (isSucceeded) {
                     this.Text = strPath;
                     MessageBox.Show(SysFuns.GetContentMsg("Alert-SaveSuccessfully", strPath, System.Threading.Thread.CurrentThread.CurrentUICulture.Name), "程式訊息...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -704,16 +704,15 @@ namespace FREEWAY_111
         /// <param name="strPath">String</param>
         public void ReadFWFBFiles(string strPath)
         {
-            Ionic.Zip.ZipFile zip1 = null;
+            Ionic.Zip.ZipFile zip = null;
             try {
                 string moduleDataPath = SysFuns.ModuleDataPath(SysFuns.THCSModules.FWFB);
                 string ExtractedFileName = string.Empty;
 
-                Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile(Encoding.UTF8);
                 dgvBatchIN.Rows.Clear();
 
-                zip1 = Ionic.Zip.ZipFile.Read(strPath);
-                foreach (Ionic.Zip.ZipEntry entry in zip1) {
+                zip = Ionic.Zip.ZipFile.Read(strPath);
+                foreach (Ionic.Zip.ZipEntry entry in zip) {
                     if (!IsInsideFolder(moduleDataPath, entry.FileName)) {
                         continue;
                     }
@@ -722,7 +721,7 @@ namespace FREEWAY_111
                     }
                     entry.Extract(moduleDataPath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
                 }
-                zip1.Dispose();
+                zip.Dispose();
                 if (ExtractedFileName.Length > 0) {
                     ImportCSV(moduleDataPath + @"\" + ExtractedFileName);
                 }
@@ -735,7 +734,7 @@ namespace FREEWAY_111
                 }
             }
             catch (Exception readFileError) {
-                if (zip1 != null) zip1.Dispose();
+                if (zip != null) zip.Dispose();
                 string strMsg = SysFuns.GetContentMsg("XmlError-FormatError", strPath, System.Threading.Thread.CurrentThread.CurrentUICulture.Name) + "\n";
                 MessageBox.Show(strMsg, "程式訊息...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SysFuns.WriteErrLog(readFileError, SysFuns.THCSModules.FWFB, "ReadFWFBFiles()");
