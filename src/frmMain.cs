@@ -96,7 +96,7 @@ namespace FREEWAY_111
             frms.ShowDialog();
             if (this.MdiChildren.Length == 0)
             {
-                ShowStrartUpForm();
+                ShowStartUpForm();
             }
             switch(_selection)
             {
@@ -170,7 +170,7 @@ namespace FREEWAY_111
 
         #region 函數與方法
         // 顯示開始畫面
-        private void ShowStrartUpForm()
+        private void ShowStartUpForm()
         {
             frmStartUp frmS = new frmStartUp(this, SysFuns.THCSModules.FREEWAY_111, selection);
             frmS.EnableBatch = false;
@@ -916,15 +916,15 @@ namespace FREEWAY_111
         {
             Application.ExitThread();
             Thread thread = new Thread(new ParameterizedThreadStart(run));
-            object obj = Application.ExecutablePath;
+            object exePath = Application.ExecutablePath;
             Thread.Sleep(1);
-            thread.Start(obj);
+            thread.Start(exePath);
         }
 
-        private void run(object obj)
+        private void run(object exePath)
         {
             Process p = new Process();
-            p.StartInfo.FileName = obj.ToString();
+            p.StartInfo.FileName = exePath.ToString();
             p.Start();
         }
 
