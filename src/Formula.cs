@@ -36,9 +36,9 @@ namespace FREEWAY
             return (int)Math.Round(-2775 + 4379 / (1 + Math.Exp(-(vf + 16.222) / 17.356)), MidpointRounding.AwayFromZero);
         }
 
-        public double q15(double pm, double um, double q60, double phf, double directionCoefficient, bool daulLaneSelected, bool mixedLaneSelected)
+        public double q15(double pm, double um, double q60, double phf, double directionCoefficient, bool dualLaneSelected, bool mixedLaneSelected)
         {
-            if (daulLaneSelected)
+            if (dualLaneSelected)
             {
                 return (((1 - (pm / 100)) * q60 * directionCoefficient) + ((pm / 100) * (um / 100) * q60 * directionCoefficient)) / phf;
             }
