@@ -50,8 +50,8 @@ namespace FREEWAY_111.Properties
         {
             get
             {
-                object @object = ResourceManager.GetObject("Line_Down_3x", resourceCulture);
-                return (System.Drawing.Bitmap)@object;
+                object obj = ResourceManager.GetObject("Line_Down_3x", resourceCulture);
+                return (System.Drawing.Bitmap)obj;
             }
         }
 
@@ -59,8 +59,8 @@ namespace FREEWAY_111.Properties
         {
             get
             {
-                object @object = ResourceManager.GetObject("Line_Up_3x", resourceCulture);
-                return (System.Drawing.Bitmap)@object;
+                object obj = ResourceManager.GetObject("Line_Up_3x", resourceCulture);
+                return (System.Drawing.Bitmap)obj;
             }
         }
 
