@@ -162,16 +162,16 @@ namespace FREEWAY_111
         {
             txtVf.Text = (String)cboFlowSpeed.SelectedItem;  //自由車流速率
             //Q15
-            double temp;
+            double q15e;
             if (radioButton1.Checked)
             {//內外側路肩
-                temp = Math.Round(double.Parse(lbQ15.Text) * (1 + ((double)nudPsu.Value / 100) * ((double)nudEsu.Value - 1) + ((double)nudPt4.Value / 100) * ((double)nudEt4.Value - 1)) / ((double)nudLane.Value + 1), 0, MidpointRounding.AwayFromZero);
+                q15e = Math.Round(double.Parse(lbQ15.Text) * (1 + ((double)nudPsu.Value / 100) * ((double)nudEsu.Value - 1) + ((double)nudPt4.Value / 100) * ((double)nudEt4.Value - 1)) / ((double)nudLane.Value + 1), 0, MidpointRounding.AwayFromZero);
             }
             else
             { //內外側有路肩及無路肩
-                temp = Math.Round(double.Parse(lbQ15.Text) * (1 + ((double)nudPsu.Value / 100) * ((double)nudEsu.Value - 1) + ((double)nudPt4.Value / 100) * ((double)nudEt4.Value - 1)) / (double)nudLane.Value, 0, MidpointRounding.AwayFromZero);
+                q15e = Math.Round(double.Parse(lbQ15.Text) * (1 + ((double)nudPsu.Value / 100) * ((double)nudEsu.Value - 1) + ((double)nudPt4.Value / 100) * ((double)nudEt4.Value - 1)) / (double)nudLane.Value, 0, MidpointRounding.AwayFromZero);
             }
-            txtQ15e.Text = temp.ToString();  //估計出的小車流率
+            txtQ15e.Text = q15e.ToString();  //估計出的小車流率
 
             //設計年之每小時每車道交通量(MSFV)--Qmax
             if (radioButton2.Checked)
@@ -216,14 +216,14 @@ namespace FREEWAY_111
                 }
             }
             //VC
-            double nummax = Double.Parse(txtQmax.Text);
-            double VC = Math.Round(temp / Double.Parse(txtQmax.Text), 2, MidpointRounding.AwayFromZero);//需求流量比1
+            double qmax = Double.Parse(txtQmax.Text);
+            double VC = Math.Round(q15e / Double.Parse(txtQmax.Text), 2, MidpointRounding.AwayFromZero);//需求流量比1
             txtVc.Text = VC.ToString();
 
             //設計分析==>common第一次計算
             if (rdoPlan.Checked)
             {
-                if (temp <= nummax)
+                if (q15e <= qmax)
                 {//需求流量比<1
                     label24.Visible = false;
                     label24.Text = userUICulture == "zh-TW" ? "※ 請注意是否為不穩定車流狀態或受其他因素影響" : "Please note that whether the traffic flow is unstable or affected by other factors.";
