@@ -289,7 +289,7 @@ namespace FREEWAY_111
             0});
             this.nudPt4.Name = "nudPt4";
             this.nudPt4.Tag = "0";
-            this.nudPt4.ValueChanged += new System.EventHandler(this.nudPm_ValueChanged);
+            this.nudPt4.ValueChanged += new System.EventHandler(this.nudPt4_ValueChanged);
             this.nudPt4.Leave += new System.EventHandler(this.inputControllers_Leave);
             // 
             // grpEBig
@@ -304,7 +304,7 @@ namespace FREEWAY_111
             resources.ApplyResources(this.nudPsu, "nudPsu");
             this.nudPsu.Name = "nudPsu";
             this.nudPsu.Tag = "0";
-            this.nudPsu.ValueChanged += new System.EventHandler(this.nudPl_ValueChanged);
+            this.nudPsu.ValueChanged += new System.EventHandler(this.nudPsu_ValueChanged);
             this.nudPsu.Leave += new System.EventHandler(this.inputControllers_Leave);
             // 
             // grpESmall
@@ -597,7 +597,7 @@ namespace FREEWAY_111
             0,
             0,
             0});
-            this.nudShoulderWidth.ValueChanged += new System.EventHandler(this.nudCurvatureRadius_ValueChanged);
+            this.nudShoulderWidth.ValueChanged += new System.EventHandler(this.nudShoulderWidth_ValueChanged);
             this.nudShoulderWidth.Leave += new System.EventHandler(this.inputControllers_Leave);
             // 
             // label16
@@ -997,7 +997,7 @@ namespace FREEWAY_111
             0,
             0,
             0});
-            this.nudRate.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.nudRate.ValueChanged += new System.EventHandler(this.nudRate_ValueChanged);
             // 
             // groupBox3
             // 

@@ -1236,7 +1236,7 @@ namespace FREEWAY_111
             CheckAutoAnalysis();
         }
 
-        private void nudCurvatureRadius_ValueChanged(object sender, EventArgs e)
+        private void nudShoulderWidth_ValueChanged(object sender, EventArgs e)
         {
             CheckAutoAnalysis();
         }
@@ -1288,7 +1288,7 @@ namespace FREEWAY_111
             }
         }
 
-        private void nudPl_ValueChanged(object sender, EventArgs e)//psu
+        private void nudPsu_ValueChanged(object sender, EventArgs e)
         {
             int percentageSum = (int)(nudPc.Value + nudPsu.Value + nudPt4.Value);
             if (percentageSum == 100)
@@ -1308,7 +1308,7 @@ namespace FREEWAY_111
             }
         }
 
-        private void nudPm_ValueChanged(object sender, EventArgs e)
+        private void nudPt4_ValueChanged(object sender, EventArgs e)
         {
             int percentageSum = (int)(nudPc.Value + nudPsu.Value + nudPt4.Value);
             if (percentageSum == 100)
@@ -1382,7 +1382,7 @@ namespace FREEWAY_111
             label7.Enabled = true;  //自由車流速率說明
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void nudRate_ValueChanged(object sender, EventArgs e)
         {
             if (nudRate.Value <= 38)
             {
