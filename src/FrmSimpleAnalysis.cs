@@ -87,8 +87,8 @@ namespace FREEWAY_111
             public int lane;
             public double laneWidth;
             public double shoulderWidth;
-            public bool button1;
-            public bool button2;
+            public bool outerShoulder;
+            public bool bothShoulders;
             public int speedLimit;
             public int flowSpeed;
             public int q60;
@@ -99,13 +99,13 @@ namespace FREEWAY_111
             public double pc;
             public double psu;
             public double pt4;
-            public SetSave(int lane, double laneWidth, double shoulderWidth, bool button1, bool button2, int speedLimit, int flowSpeed, int q60, double phf, double rate, double esu, double et4, double pc, double psu, double pt4)
+            public SetSave(int lane, double laneWidth, double shoulderWidth, bool outerShoulder, bool bothShoulders, int speedLimit, int flowSpeed, int q60, double phf, double rate, double esu, double et4, double pc, double psu, double pt4)
             {
                 this.lane = lane;
                 this.laneWidth = laneWidth;
                 this.shoulderWidth = shoulderWidth;
-                this.button1 = button1;
-                this.button2 = button2;
+                this.outerShoulder = outerShoulder;
+                this.bothShoulders = bothShoulders;
                 this.speedLimit = speedLimit;
                 this.flowSpeed = flowSpeed;
                 this.q60 = q60;
@@ -1435,8 +1435,8 @@ namespace FREEWAY_111
                     nudLane.Value = setSavePlan[0].lane;
                     nudLaneWidth.Value = (decimal)setSavePlan[0].laneWidth;
                     nudShoulderWidth.Value = (decimal)setSavePlan[0].shoulderWidth;
-                    radioButton1.Checked = setSavePlan[0].button1;
-                    radioButton2.Checked = setSavePlan[0].button2;
+                    radioButton1.Checked = setSavePlan[0].outerShoulder;
+                    radioButton2.Checked = setSavePlan[0].bothShoulders;
                     cboSpeedLimit.SelectedIndex = setSavePlan[0].speedLimit;
                     cboFlowSpeed.SelectedIndex = setSavePlan[0].flowSpeed;
                     nudQ60.Value = setSavePlan[0].q60;
@@ -1472,8 +1472,8 @@ namespace FREEWAY_111
                     nudLane.Value = setSaveRun[0].lane;
                     nudLaneWidth.Value = (decimal)setSaveRun[0].laneWidth;
                     nudShoulderWidth.Value = (decimal)setSaveRun[0].shoulderWidth;
-                    radioButton1.Checked = setSaveRun[0].button1;
-                    radioButton2.Checked = setSaveRun[0].button2;
+                    radioButton1.Checked = setSaveRun[0].outerShoulder;
+                    radioButton2.Checked = setSaveRun[0].bothShoulders;
                     cboSpeedLimit.SelectedIndex = setSaveRun[0].speedLimit;
                     cboFlowSpeed.SelectedIndex = setSaveRun[0].flowSpeed;
                     nudQ60.Value = setSaveRun[0].q60;
