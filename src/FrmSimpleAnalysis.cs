@@ -818,9 +818,9 @@ namespace FREEWAY_111
             }
 
             //小車當量
-            string PCEtext1 = userUICulture == "zh-TW" ? "小車當量" : "PCE";
+            string pceTitle = userUICulture == "zh-TW" ? "小車當量" : "PCE";
             strTitle = "id=\"nudEc_Title\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, PCEtext1);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, pceTitle);
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aRate\">";
@@ -842,9 +842,9 @@ namespace FREEWAY_111
             strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, Math.Round(nudEt4.Value,2).ToString()+" ");
 
             //車種比例
-            string BTtext1 = userUICulture == "zh-TW" ? "車種比例(%)" : "(%)";
+            string ratioTitle = userUICulture == "zh-TW" ? "車種比例(%)" : "(%)";
             strTitle = "id=\"nudPc_Title\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, BTtext1);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, ratioTitle);
             strTitle = "id=\"aPc\">";
             strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudPc.Value.ToString() + " %");
             strTitle = "id=\"aPsu\">";
@@ -938,14 +938,14 @@ namespace FREEWAY_111
             bool isSaveSuccessfully = false;
             string temPath = THCSCommon.SysFuns.ModuleDataPath(THCSCommon.SysFuns.THCSModules.FREEWAY);
             string fileNameAll = Path.GetFileName(strPath);
-            string strXmlfFile = Path.GetFileNameWithoutExtension(strPath) + ".mmx";    //xml檔存放位置
+            string strXmlFile = Path.GetFileNameWithoutExtension(strPath) + ".mmx";    //xml檔存放位置
 
             ZipFile zip = new ZipFile(Encoding.UTF8);
             try
             {
-                SaveFileToXml(temPath + "\\" + strXmlfFile);     //存入xml檔
+                SaveFileToXml(temPath + "\\" + strXmlFile);     //存入xml檔
                 //----------------
-                zip.AddFile(temPath + "\\" + strXmlfFile, "");        //加入xml檔
+                zip.AddFile(temPath + "\\" + strXmlFile, "");        //加入xml檔
                 zip.Save(temPath + "\\" + Path.GetFileName(strPath));
                 File.Copy(temPath + "\\" + fileNameAll, strPath, true);
                 isSaveSuccessfully = true;
@@ -974,7 +974,7 @@ namespace FREEWAY_111
             {
                 zip.Dispose();
                 //--刪除暫存檔
-                if (File.Exists(temPath + "\\" + strXmlfFile)) File.Delete(temPath + "\\" + strXmlfFile);
+                if (File.Exists(temPath + "\\" + strXmlFile)) File.Delete(temPath + "\\" + strXmlFile);
                 if (File.Exists(temPath + "\\" + fileNameAll)) File.Delete(temPath + "\\" + fileNameAll);
 
                 if (isSaveSuccessfully)
@@ -1351,7 +1351,7 @@ namespace FREEWAY_111
         /// <summary>
         /// 載入設計年設計小時交通量預設值
         /// </summary>
-        private void Items()
+        private void LoadDefaults()
         {
 
 
