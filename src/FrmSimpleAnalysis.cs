@@ -87,8 +87,8 @@ namespace FREEWAY_111
             public int lane;
             public double laneWidth;
             public double shoulderWidth;
-            public bool button1;
-            public bool button2;
+            public bool outerShoulder;
+            public bool bothShoulders;
             public int speedLimit;
             public int flowSpeed;
             public int q60;
@@ -99,13 +99,13 @@ namespace FREEWAY_111
             public double pc;
             public double psu;
             public double pt4;
-            public SetSave(int lane, double laneWidth, double shoulderWidth, bool button1, bool button2, int speedLimit, int flowSpeed, int q60, double phf, double rate, double esu, double et4, double pc, double psu, double pt4)
+            public SetSave(int lane, double laneWidth, double shoulderWidth, bool outerShoulder, bool bothShoulders, int speedLimit, int flowSpeed, int q60, double phf, double rate, double esu, double et4, double pc, double psu, double pt4)
             {
                 this.lane = lane;
                 this.laneWidth = laneWidth;
                 this.shoulderWidth = shoulderWidth;
-                this.button1 = button1;
-                this.button2 = button2;
+                this.outerShoulder = outerShoulder;
+                this.bothShoulders = bothShoulders;
                 this.speedLimit = speedLimit;
                 this.flowSpeed = flowSpeed;
                 this.q60 = q60;
@@ -162,16 +162,16 @@ namespace FREEWAY_111
         {
             txtVf.Text = (String)cboFlowSpeed.SelectedItem;  //自由車流速率
             //Q15
-            double temp;
+            double q15e;
             if (radioButton1.Checked)
             {//內外側路肩
-                temp = Math.Round(double.Parse(lbQ15.Text) * (1 + ((double)nudPsu.Value / 100) * ((double)nudEsu.Value - 1) + ((double)nudPt4.Value / 100) * ((double)nudEt4.Value - 1)) / ((double)nudLane.Value + 1), 0, MidpointRounding.AwayFromZero);
+                q15e = Math.Round(double.Parse(lbQ15.Text) * (1 + ((double)nudPsu.Value / 100) * ((double)nudEsu.Value - 1) + ((double)nudPt4.Value / 100) * ((double)nudEt4.Value - 1)) / ((double)nudLane.Value + 1), 0, MidpointRounding.AwayFromZero);
             }
             else
             { //內外側有路肩及無路肩
-                temp = Math.Round(double.Parse(lbQ15.Text) * (1 + ((double)nudPsu.Value / 100) * ((double)nudEsu.Value - 1) + ((double)nudPt4.Value / 100) * ((double)nudEt4.Value - 1)) / (double)nudLane.Value, 0, MidpointRounding.AwayFromZero);
+                q15e = Math.Round(double.Parse(lbQ15.Text) * (1 + ((double)nudPsu.Value / 100) * ((double)nudEsu.Value - 1) + ((double)nudPt4.Value / 100) * ((double)nudEt4.Value - 1)) / (double)nudLane.Value, 0, MidpointRounding.AwayFromZero);
             }
-            txtQ15e.Text = temp.ToString();  //估計出的小車流率
+            txtQ15e.Text = q15e.ToString();  //估計出的小車流率
 
             //設計年之每小時每車道交通量(MSFV)--Qmax
             if (radioButton2.Checked)
@@ -216,14 +216,14 @@ namespace FREEWAY_111
                 }
             }
             //VC
-            double nummax = Double.Parse(txtQmax.Text);
-            double VC = Math.Round(temp / Double.Parse(txtQmax.Text), 2, MidpointRounding.AwayFromZero);//需求流量比1
+            double qmax = Double.Parse(txtQmax.Text);
+            double VC = Math.Round(q15e / Double.Parse(txtQmax.Text), 2, MidpointRounding.AwayFromZero);//需求流量比1
             txtVc.Text = VC.ToString();
 
             //設計分析==>common第一次計算
             if (rdoPlan.Checked)
             {
-                if (temp <= nummax)
+                if (q15e <= qmax)
                 {//需求流量比<1
                     label24.Visible = false;
                     label24.Text = userUICulture == "zh-TW" ? "※ 請注意是否為不穩定車流狀態或受其他因素影響" : "Please note that whether the traffic flow is unstable or affected by other factors.";
@@ -818,9 +818,9 @@ namespace FREEWAY_111
             }
 
             //小車當量
-            string PCEtext1 = userUICulture == "zh-TW" ? "小車當量" : "PCE";
+            string pceTitle = userUICulture == "zh-TW" ? "小車當量" : "PCE";
             strTitle = "id=\"nudEc_Title\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, PCEtext1);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, pceTitle);
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aRate\">";
@@ -842,9 +842,9 @@ namespace FREEWAY_111
             strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, Math.Round(nudEt4.Value,2).ToString()+" ");
 
             //車種比例
-            string BTtext1 = userUICulture == "zh-TW" ? "車種比例(%)" : "(%)";
+            string ratioTitle = userUICulture == "zh-TW" ? "車種比例(%)" : "(%)";
             strTitle = "id=\"nudPc_Title\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, BTtext1);
+            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, ratioTitle);
             strTitle = "id=\"aPc\">";
             strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudPc.Value.ToString() + " %");
             strTitle = "id=\"aPsu\">";
@@ -938,14 +938,14 @@ namespace FREEWAY_111
             bool isSaveSuccessfully = false;
             string temPath = THCSCommon.SysFuns.ModuleDataPath(THCSCommon.SysFuns.THCSModules.FREEWAY);
             string fileNameAll = Path.GetFileName(strPath);
-            string strXmlfFile = Path.GetFileNameWithoutExtension(strPath) + ".mmx";    //xml檔存放位置
+            string strXmlFile = Path.GetFileNameWithoutExtension(strPath) + ".mmx";    //xml檔存放位置
 
             ZipFile zip = new ZipFile(Encoding.UTF8);
             try
             {
-                SaveFileToXml(temPath + "\\" + strXmlfFile);     //存入xml檔
+                SaveFileToXml(temPath + "\\" + strXmlFile);     //存入xml檔
                 //----------------
-                zip.AddFile(temPath + "\\" + strXmlfFile, "");        //加入xml檔
+                zip.AddFile(temPath + "\\" + strXmlFile, "");        //加入xml檔
                 zip.Save(temPath + "\\" + Path.GetFileName(strPath));
                 File.Copy(temPath + "\\" + fileNameAll, strPath, true);
                 isSaveSuccessfully = true;
@@ -974,7 +974,7 @@ namespace FREEWAY_111
             {
                 zip.Dispose();
                 //--刪除暫存檔
-                if (File.Exists(temPath + "\\" + strXmlfFile)) File.Delete(temPath + "\\" + strXmlfFile);
+                if (File.Exists(temPath + "\\" + strXmlFile)) File.Delete(temPath + "\\" + strXmlFile);
                 if (File.Exists(temPath + "\\" + fileNameAll)) File.Delete(temPath + "\\" + fileNameAll);
 
                 if (isSaveSuccessfully)
@@ -1236,7 +1236,7 @@ namespace FREEWAY_111
             CheckAutoAnalysis();
         }
 
-        private void nudCurvatureRadius_ValueChanged(object sender, EventArgs e)
+        private void nudShoulderWidth_ValueChanged(object sender, EventArgs e)
         {
             CheckAutoAnalysis();
         }
@@ -1288,7 +1288,7 @@ namespace FREEWAY_111
             }
         }
 
-        private void nudPl_ValueChanged(object sender, EventArgs e)//psu
+        private void nudPsu_ValueChanged(object sender, EventArgs e)
         {
             int percentageSum = (int)(nudPc.Value + nudPsu.Value + nudPt4.Value);
             if (percentageSum == 100)
@@ -1308,7 +1308,7 @@ namespace FREEWAY_111
             }
         }
 
-        private void nudPm_ValueChanged(object sender, EventArgs e)
+        private void nudPt4_ValueChanged(object sender, EventArgs e)
         {
             int percentageSum = (int)(nudPc.Value + nudPsu.Value + nudPt4.Value);
             if (percentageSum == 100)
@@ -1351,7 +1351,7 @@ namespace FREEWAY_111
         /// <summary>
         /// 載入設計年設計小時交通量預設值
         /// </summary>
-        private void Items()
+        private void LoadDefaults()
         {
 
 
@@ -1382,7 +1382,7 @@ namespace FREEWAY_111
             label7.Enabled = true;  //自由車流速率說明
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void nudRate_ValueChanged(object sender, EventArgs e)
         {
             if (nudRate.Value <= 38)
             {
@@ -1435,8 +1435,8 @@ namespace FREEWAY_111
                     nudLane.Value = setSavePlan[0].lane;
                     nudLaneWidth.Value = (decimal)setSavePlan[0].laneWidth;
                     nudShoulderWidth.Value = (decimal)setSavePlan[0].shoulderWidth;
-                    radioButton1.Checked = setSavePlan[0].button1;
-                    radioButton2.Checked = setSavePlan[0].button2;
+                    radioButton1.Checked = setSavePlan[0].outerShoulder;
+                    radioButton2.Checked = setSavePlan[0].bothShoulders;
                     cboSpeedLimit.SelectedIndex = setSavePlan[0].speedLimit;
                     cboFlowSpeed.SelectedIndex = setSavePlan[0].flowSpeed;
                     nudQ60.Value = setSavePlan[0].q60;
@@ -1472,8 +1472,8 @@ namespace FREEWAY_111
                     nudLane.Value = setSaveRun[0].lane;
                     nudLaneWidth.Value = (decimal)setSaveRun[0].laneWidth;
                     nudShoulderWidth.Value = (decimal)setSaveRun[0].shoulderWidth;
-                    radioButton1.Checked = setSaveRun[0].button1;
-                    radioButton2.Checked = setSaveRun[0].button2;
+                    radioButton1.Checked = setSaveRun[0].outerShoulder;
+                    radioButton2.Checked = setSaveRun[0].bothShoulders;
                     cboSpeedLimit.SelectedIndex = setSaveRun[0].speedLimit;
                     cboFlowSpeed.SelectedIndex = setSaveRun[0].flowSpeed;
                     nudQ60.Value = setSaveRun[0].q60;
