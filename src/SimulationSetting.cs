@@ -48,35 +48,31 @@ namespace FREEWAY_111
             odetectors.Clear();
             try
             {
-                double n1 = (double)nRun.Value;
-                double n2 = (double)nP.Value;
-                double n3 = (double)warm.Value;
-                double n4 = (double)dur.Value;
-                Setting setting = new Setting(n1, n2, n3, n4);
-                double distance = 0.0;
+                Setting setting = new Setting((double)nRun.Value, (double)nP.Value, (double)warm.Value, (double)dur.Value);
+                double previousDistance = 0.0;
                 foreach (DataGridViewRow row in dgv.Rows)
                 {
-                    double lid = Double.Parse(((DataGridViewTextBoxCell)row.Cells[1]).Value.ToString());
-                    Detectors lidDetector = new Detectors(lid);
-                    if (lid < distance)
+                    double detectorDistance = Double.Parse(row.Cells[1].Value.ToString());
+                    Detectors detector = new Detectors(detectorDistance);
+                    if (detectorDistance < previousDistance)
                     {
                         string msg = (userUICulture == "zh-TW") ? "請依與起點距離由近到遠排序!" : "請依與起點距離由近到遠排序!";
                         MessageBox.Show(msg);
                         recovery(); return;
                     }
-                    else if (lid > Double.Parse(alen))
+                    else if (detectorDistance > Double.Parse(alen))
                     {
                         string msg = (userUICulture == "zh-TW") ? "偵測器與起點距離超過節線長度!" : "偵測器與起點距離超過節線長度!";
                         MessageBox.Show(msg);
                         recovery(); return;
                     }
-                    distance = lid;
-                    detectors.Add(lidDetector);
+                    previousDistance = detectorDistance;
+                    detectors.Add(detector);
                 }
                 parent.setting = setting;
                 parent.setting601And602GridViews();
                 parent.detectors = detectors;
-                if ((parent as FrmComplicatedAnalysis).detectors.Count() == 0)
+                if (parent.detectors.Count() == 0)
                 {
                     parent.detectors = odetectors;
                 }
@@ -94,7 +90,7 @@ namespace FREEWAY_111
         void recovery()
         {
             detectors = detectors_temp;
-            (parent as FrmComplicatedAnalysis).detectors = detectors_temp;
+            parent.detectors = detectors_temp;
             return;
         }
 
@@ -113,9 +109,9 @@ namespace FREEWAY_111
             {
                 try
                 {
-                    double lid = Double.Parse(((DataGridViewTextBoxCell)row.Cells[1]).Value.ToString());
-                    Detectors lidDetector = new Detectors(lid);
-                    detectors.Add(lidDetector);
+                    double detectorDistance = Double.Parse(row.Cells[1].Value.ToString());
+                    Detectors detector = new Detectors(detectorDistance);
+                    detectors.Add(detector);
                 }
                 catch { }
             }
@@ -134,14 +130,14 @@ namespace FREEWAY_111
         void FillInDataToGridView(bool isInitialization)
         {
             int i = 0;
-            foreach (var itm in detectors)
+            foreach (var detector in detectors)
             {
                 try
                 {
                     if (isInitialization)
                         dgv.Rows.Add();
-                    ((DataGridViewTextBoxCell)dgv.Rows[i].Cells[0]).Value = i + 1;
-                    ((DataGridViewTextBoxCell)dgv.Rows[i].Cells[1]).Value = itm.distance;
+                    dgv.Rows[i].Cells[0].Value = i + 1;
+                    dgv.Rows[i].Cells[1].Value = detector.distance;
                     i++;
                 }
                 catch
