@@ -79,7 +79,7 @@ namespace FREEWAY_111
 
                     ReservedLane subReservedLane;
                     List<ReservedLane> loadReservedLaneLeft;
-                    int ReservedLaneLeft;
+                    int ReservedLaneLeftNums;
 
                     HOVLane subHOVLane;
                     List<HOVLane> loadHOVLaneLeft;
@@ -92,7 +92,7 @@ namespace FREEWAY_111
                     List<Slope> loadslopeRight;
                     int iRightSlope;
                     List<ReservedLane> loadReservedLaneRight;
-                    int ReservedLaneRight;
+                    int ReservedLaneRightNums;
                     List<HOVLane> loadHOVLaneRight;
                     if (intdMain > 0)
                     {
@@ -126,18 +126,17 @@ namespace FREEWAY_111
                         // 表示有資料
                         for (int i = 0; i < ileftnums; i++)
                         {
-                            double VSp = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesLeft/startPoint" + i.ToString()).InnerText);
-                            double VEp = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesLeft/endPoint" + i.ToString()).InnerText);
-                            int VLn = int.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesLeft/laneNumbers" + i.ToString()).InnerText);
-                            double VSw = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesLeft/laneWidth" + i.ToString()).InnerText);
-                            string VKis = objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesLeft/iSide" + i.ToString()).InnerText;
+                            double startPoint = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesLeft/startPoint" + i.ToString()).InnerText);
+                            double endPoint = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesLeft/endPoint" + i.ToString()).InnerText);
+                            int laneNumbers = int.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesLeft/laneNumbers" + i.ToString()).InnerText);
+                            double laneWidth = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesLeft/laneWidth" + i.ToString()).InnerText);
                             if (objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesLeft/iSide" + i.ToString()).InnerText == "Shoulder")
                             {
-                                subLane = new DependentLane(DependentLaneType.Shoulder, VSp, VEp, VLn, VSw);
+                                subLane = new DependentLane(DependentLaneType.Shoulder, startPoint, endPoint, laneNumbers, laneWidth);
                             }
                             else
                             {
-                                subLane = new DependentLane(DependentLaneType.Hill, VSp, VEp, VLn, VSw);
+                                subLane = new DependentLane(DependentLaneType.Hill, startPoint, endPoint, laneNumbers, laneWidth);
                             }
                             loadshortLanes.Add(subLane);
                         }
@@ -179,10 +178,10 @@ namespace FREEWAY_111
 
 
                     loadReservedLaneLeft = new List<ReservedLane>();
-                    ReservedLaneLeft = int.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/reservedLaneLeft/rLeft").InnerText);
-                    if (ReservedLaneLeft > 0)
+                    ReservedLaneLeftNums = int.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/reservedLaneLeft/rLeft").InnerText);
+                    if (ReservedLaneLeftNums > 0)
                     {
-                        for (int i = 0; i < ReservedLaneLeft; i++)
+                        for (int i = 0; i < ReservedLaneLeftNums; i++)
                         {
                             LaneType RlaneType = getLaneType(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/reservedLaneLeft/laneType" + i.ToString()).InnerText);
                             double RStart = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/reservedLaneLeft/startPoint" + i.ToString()).InnerText);
@@ -246,15 +245,15 @@ namespace FREEWAY_111
                         grpResult.Height = 450 * intPercent / 100;
                         panel6.Height = 540 * intPercent / 100;
                         chart1.Series[1].Enabled = false;
-                        nudNfastRight.Value = new decimal(3);
-                        nudWidRight.Value = new decimal(35, 0, 0, false, 1);
+                        nudNfastRight.Value = 3;
+                        nudWidRight.Value = 3.5M;
                         chkShoulderRight.Checked = false;
-                        nudShrRight.Value = new decimal(25, 0, 0, false, 1);
+                        nudShrRight.Value = 2.5M;
                         cboSpeedLimit1Right.SelectedIndex = 0;
-                        nudVsuRight.Value = new decimal(100);
+                        nudVsuRight.Value = 100;
                         cboSpeedLimit2Right.SelectedIndex = 0;
-                        nudCapRight.Value = new decimal(1850);
-                        nudVcRight.Value = new decimal(90);
+                        nudCapRight.Value = 1850;
+                        nudVcRight.Value = 90;
                         shortLanesRight.Clear();
                         reservedLaneRight.Clear();
                         elevationRight.Clear();
@@ -297,17 +296,17 @@ namespace FREEWAY_111
 
                         for (int i = 0; i < irightnums; i++)
                         {
-                            double VoSp = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesRight/startPoint" + i.ToString()).InnerText);
-                            double VoEp = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesRight/endPoint" + i.ToString()).InnerText);
-                            int VoLn = int.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesRight/laneNumbers" + i.ToString()).InnerText);
-                            double VoSw = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesRight/laneWidth" + i.ToString()).InnerText);
+                            double startPoint = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesRight/startPoint" + i.ToString()).InnerText);
+                            double endPoint = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesRight/endPoint" + i.ToString()).InnerText);
+                            int laneNumbers = int.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesRight/laneNumbers" + i.ToString()).InnerText);
+                            double laneWidth = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesRight/laneWidth" + i.ToString()).InnerText);
                             if (objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/shortLanesRight/iSide" + i.ToString()).InnerText == "Shoulder")
                             {
-                                subLane = new DependentLane(DependentLaneType.Shoulder, VoSp, VoEp, VoLn, VoSw);
+                                subLane = new DependentLane(DependentLaneType.Shoulder, startPoint, endPoint, laneNumbers, laneWidth);
                             }
                             else
                             {
-                                subLane = new DependentLane(DependentLaneType.Hill, VoSp, VoEp, VoLn, VoSw);
+                                subLane = new DependentLane(DependentLaneType.Hill, startPoint, endPoint, laneNumbers, laneWidth);
                             }
                             loadshortLanes.Add(subLane);
                         }
@@ -345,11 +344,11 @@ namespace FREEWAY_111
                         slopeRight = loadslopeRight;
                     }
                     loadReservedLaneRight = new List<ReservedLane>();
-                    ReservedLaneRight = int.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/reservedLaneRight/rRight").InnerText);
-                    if (ReservedLaneRight > 0)
+                    ReservedLaneRightNums = int.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/reservedLaneRight/rRight").InnerText);
+                    if (ReservedLaneRightNums > 0)
                     {
                         // 表示有資料
-                        for (int i = 0; i < ReservedLaneRight; i++)
+                        for (int i = 0; i < ReservedLaneRightNums; i++)
                         {
                             LaneType RolaneType = getLaneType(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/reservedLaneRight/laneType" + i.ToString()).InnerText);
                             double RoStart = double.Parse(objXml.SelectSingleNode("/THCS_FREEWAY_111/AnalysisData/reservedLaneRight/startPoint" + i.ToString()).InnerText);
