@@ -56,9 +56,7 @@ namespace FREEWAY_111
             }
             new_file_htss.Close();
 
-            List<string> res = new List<string>();
-            res = RunEXE(input1);
-            return res;
+            return RunEXE(input1);
         }
 
         /// <summary>將98型轉成111型的輸入檔參數進行兩次次執行</summary>
@@ -113,16 +111,14 @@ namespace FREEWAY_111
             }
             new_file_htss.Close();
             
-            List<string> res = new List<string>();
-            res = RunEXE(input1, input2);
-            return res;
+            return RunEXE(input1, input2);
         }
 
         ///<summary> 原呼叫執行方程式，後修改參數執行已改用Change_RunEXE方程式</summary>
         private List<string> RunEXE(string InputFlow1)
         {
             string value = "";    //為個結果流量值
-            List<string> V = new List<string>();
+            List<string> results = new List<string>();
 
             string FILE_PATH = $"{SysFuns.userAppPath}\\HTSS_FREEWAY_111.exe";
             if (File.Exists(FILE_PATH))
@@ -162,8 +158,8 @@ namespace FREEWAY_111
                         if (matches[i].Value == "STATISTICS" && matches[i - 1].Value == "LINK")
                         {
                             value = matches[i + 24].Value;
-                            V.Add(InputFlow1);
-                            V.Add(double.Parse(value).ToString());
+                            results.Add(InputFlow1);
+                            results.Add(double.Parse(value).ToString());
                         }
 
                         if (N == 51)
@@ -191,18 +187,18 @@ namespace FREEWAY_111
 
                         if (i == matches.Count - 1)
                         {
-                            V.Add("Error");
+                            results.Add("Error");
                             break;
                         }
                     }
                 }
                 else
                 {
-                    V.Add("Error");
+                    results.Add("Error");
                 }
             }
 
-            return V;
+            return results;
         }
 
         ///<summary> 原呼叫執行方程式，後修改參數執行已改用Change_RunEXE方程式</summary>
@@ -210,7 +206,7 @@ namespace FREEWAY_111
         {
             string value = "";    //為個結果流量值
             string value1 = "";   //第二個結果流量值
-            List<string> V = new List<string>();
+            List<string> results = new List<string>();
 
             string FILE_PATH = $"{SysFuns.userAppPath}\\HTSS_FREEWAY_111.exe";
             if (File.Exists(FILE_PATH))
@@ -250,11 +246,11 @@ namespace FREEWAY_111
                         if (matches[i].Value == "STATISTICS" && matches[i - 1].Value == "LINK")
                         {
                             value = matches[i + 24].Value;
-                            V.Add(InputFlow1);
-                            V.Add(double.Parse(value).ToString());
+                            results.Add(InputFlow1);
+                            results.Add(double.Parse(value).ToString());
                             value1 = matches[i + 62].Value;
-                            V.Add(InputFlow2);
-                            V.Add(double.Parse(value1).ToString());
+                            results.Add(InputFlow2);
+                            results.Add(double.Parse(value1).ToString());
                         }
                         if (N == 51)
                         {
@@ -296,19 +292,19 @@ namespace FREEWAY_111
 
                         if (i == matches.Count - 1)
                         {
-                            V.Add("Error");
+                            results.Add("Error");
                             break;
                         }
                     }
                 }
                 else
                 {
-                    V.Add("Error");
+                    results.Add("Error");
                 }
 
             }
 
-            return V;
+            return results;
         }
 
         /// <summary>判斷VC比例所在的區間，藉此對應出LOS值</summary>
