@@ -16,7 +16,6 @@ namespace FREEWAY_111
         public void BindHtml()
         {
             this.Cursor = Cursors.WaitCursor;
-            frmMain f1 = (frmMain)this.MdiParent;
 
             //讀入分析書表格模板
             string strFileName = System.IO.File.Exists(this.Text) ? Path.GetFileNameWithoutExtension(this.Text) : this.Text;
@@ -366,12 +365,12 @@ namespace FREEWAY_111
                 }
 
                 //車輛統計表
-                string strDTMPath = SysFuns.ModuleDataPath(SysFuns.THCSModules.FREEWAY_111);
+                string strDataPath = SysFuns.ModuleDataPath(SysFuns.THCSModules.FREEWAY_111);
                 string fileName = Path.GetFileNameWithoutExtension(this.Text);
-                if (File.Exists(strDTMPath + @"\" + fileName + ".jpg"))
+                if (File.Exists(strDataPath + @"\" + fileName + ".jpg"))
                 {
                     strReplace = @"【ImgFile】";
-                    strHTML = strHTML.Replace(strReplace, strDTMPath + @"\" + fileName + ".jpg");
+                    strHTML = strHTML.Replace(strReplace, strDataPath + @"\" + fileName + ".jpg");
                 }
 
                 //全日平均車速
@@ -525,14 +524,14 @@ namespace FREEWAY_111
             bool success = false;
             string strTmpFolder = SysFuns.ModuleDataPath(SysFuns.THCSModules.FREEWAY_111);
             string strFile = Path.GetFileName(strPath);
-            string strFile2 = Path.GetFileNameWithoutExtension(strPath) + ".dmx";
+            string strDmxFile = Path.GetFileNameWithoutExtension(strPath) + ".dmx";
 
             ZipFile zip = new ZipFile(Encoding.UTF8);
 
             try
             {
-                SaveFileToXml(strTmpFolder + @"\" + strFile2);
-                zip.AddFile(strTmpFolder + @"\" + strFile2, "");
+                SaveFileToXml(strTmpFolder + @"\" + strDmxFile);
+                zip.AddFile(strTmpFolder + @"\" + strDmxFile, "");
                 zip.Save(strTmpFolder + @"\" + System.IO.Path.GetFileName(strPath));
 
                 System.IO.File.Copy(strTmpFolder + @"\" + strFile, strPath, true); //覆蓋原有檔案
@@ -544,10 +543,10 @@ namespace FREEWAY_111
                 {
                     if (MessageBox.Show(SysFuns.GetContentMsg("Alert-UAC",strPath,CultureInfo.CurrentUICulture.Name), "程式訊息...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)//無法存入，改存至使用者文件資料夾
                     {
-                        string strDesktopUserPath = Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+                        string strDocumentsPath = Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
                         if (System.IO.File.Exists(strTmpFolder + @"\" + strFile))
                         {
-                            strPath = strDesktopUserPath + @"\" + System.IO.Path.GetFileName(strPath); //使用者文件資料夾路徑
+                            strPath = strDocumentsPath + @"\" + System.IO.Path.GetFileName(strPath); //使用者文件資料夾路徑
                             System.IO.File.Copy(strTmpFolder + @"\" + strFile, strPath, true);//使用者文件資料夾
                             success = true;//存檔成功
                         }
@@ -559,8 +558,8 @@ namespace FREEWAY_111
             finally
             {
                 zip.Dispose();
-                if (System.IO.File.Exists(strTmpFolder + @"\" + strFile2))
-                    System.IO.File.Delete(strTmpFolder + @"\" + strFile2);
+                if (System.IO.File.Exists(strTmpFolder + @"\" + strDmxFile))
+                    System.IO.File.Delete(strTmpFolder + @"\" + strDmxFile);
 
                 if (System.IO.File.Exists(strTmpFolder + @"\" + strFile))
                     System.IO.File.Delete(strTmpFolder + @"\" + strFile);
@@ -583,34 +582,33 @@ namespace FREEWAY_111
         public void ReadFREEWAYFiles(string strPath)
         {
             this.Cursor = Cursors.WaitCursor;
-            string strFile = SysFuns.ModuleDataPath(SysFuns.THCSModules.FREEWAY_111);
+            string strTmpFolder = SysFuns.ModuleDataPath(SysFuns.THCSModules.FREEWAY_111);
             string strDmxFile = string.Empty;
 
-            ZipFile zip = new ZipFile(Encoding.UTF8);
-            ZipFile _reader = null;
+            ZipFile reader = null;
             try
             {
-                _reader = ZipFile.Read(strPath);
-                foreach (ZipEntry entry in _reader)
+                reader = ZipFile.Read(strPath);
+                foreach (ZipEntry entry in reader)
                 {
-                    if (!IsEntryInsideFolder(strFile, entry.FileName))
+                    if (!IsEntryInsideFolder(strTmpFolder, entry.FileName))
                     {
-                        _reader.Dispose();
+                        reader.Dispose();
                         throw new Exception("Invalid entry name: " + entry.FileName);
                     }
                     if (Path.GetExtension(entry.FileName) == ".dmx")
                         strDmxFile = entry.FileName;
-                    entry.Extract(strFile, ExtractExistingFileAction.OverwriteSilently);
+                    entry.Extract(strTmpFolder, ExtractExistingFileAction.OverwriteSilently);
                 }
-                _reader.Dispose();
+                reader.Dispose();
                 if (strDmxFile.Length > 0)
-                    ReadXmlFile(strFile + @"\" + strDmxFile);
+                    ReadXmlFile(strTmpFolder + @"\" + strDmxFile);
                 else
                     throw new Exception("No .dmx file.");
             }
             catch (Exception ex)
             {
-                if (_reader != null) _reader.Dispose();
+                if (reader != null) reader.Dispose();
                 string msg = SysFuns.GetContentMsg("XmlError-FormatError", strPath, CultureInfo.CurrentUICulture.Name) + "\n";
                 MessageBox.Show(msg, "程式訊息...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SysFuns.WriteErrLog(ex, SysFuns.THCSModules.FREEWAY_111, "ReadFREEWAYFiles");
