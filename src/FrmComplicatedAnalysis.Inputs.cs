@@ -134,8 +134,8 @@ namespace FREEWAY_111
         }
         private void button1_Click(object sender, EventArgs e)
         {
-            FrmShowAnalysisList frm602 = new FrmShowAnalysisList(this, AnalysisList);
-            frm602.ShowDialog();
+            FrmShowAnalysisList frm = new FrmShowAnalysisList(this, AnalysisList);
+            frm.ShowDialog();
         }
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
