@@ -13,7 +13,7 @@ namespace FREEWAY_111
         string userUICulture = Thread.CurrentThread.CurrentUICulture.Name;
         List<Detectors> detectors = new List<Detectors>();
         List<Detectors> detectors_temp = new List<Detectors>();
-        List<Detectors> odetectors = new List<Detectors>();
+        List<Detectors> emptyDetectors = new List<Detectors>();
         string alen = "";
 
         public SimulationSetting()
@@ -45,7 +45,7 @@ namespace FREEWAY_111
             detectors_temp = new List<Detectors>();
             detectors.ForEach(i => detectors_temp.Add(i));
             detectors.Clear();
-            odetectors.Clear();
+            emptyDetectors.Clear();
             try
             {
                 Setting setting = new Setting((double)nRun.Value, (double)nP.Value, (double)warm.Value, (double)dur.Value);
@@ -74,7 +74,7 @@ namespace FREEWAY_111
                 parent.detectors = detectors;
                 if (parent.detectors.Count() == 0)
                 {
-                    parent.detectors = odetectors;
+                    parent.detectors = emptyDetectors;
                 }
                 detectors_temp.Clear();
                 this.Close();
