@@ -111,10 +111,9 @@ namespace FREEWAY_111
 
 		private void Selection4_Load(object sender, EventArgs e)
 		{
-			SlopeSelection slopeSelection = this.slopeSelection;
-			if (slopeSelection != SlopeSelection.Elevation)
+			if (this.slopeSelection != SlopeSelection.Elevation)
 			{
-				if (slopeSelection != SlopeSelection.Slope)
+				if (this.slopeSelection != SlopeSelection.Slope)
 				{
 					return;
 				}
@@ -144,10 +143,9 @@ namespace FREEWAY_111
 		private void FillInDataToGridView(bool isInitialization)
 		{
 			int num = 0;
-			SlopeSelection slopeSelection = this.slopeSelection;
-			if (slopeSelection != SlopeSelection.Elevation)
+			if (this.slopeSelection != SlopeSelection.Elevation)
 			{
-				if (slopeSelection == SlopeSelection.Slope)
+				if (this.slopeSelection == SlopeSelection.Slope)
 				{
 					foreach (Slope slope in this.slopes)
 					{
@@ -204,15 +202,13 @@ namespace FREEWAY_111
 
 		public void AnchorCboBoxSelectedIndex()
 		{
-			SlopeSelection slopeSelection = this.slopeSelection;
-			if (slopeSelection != SlopeSelection.Elevation)
+			if (this.slopeSelection != SlopeSelection.Elevation)
 			{
-				if (slopeSelection != SlopeSelection.Slope)
+				if (this.slopeSelection != SlopeSelection.Slope)
 				{
 					return;
 				}
-				List<Slope> list = this.slopes;
-				if (list != null && list.Count > 0)
+				if (this.slopes != null && this.slopes.Count > 0)
 				{
 					this.cboHorizontalAlignment.SelectedIndex = this.slopes.Count;
 					return;
@@ -220,8 +216,7 @@ namespace FREEWAY_111
 			}
 			else
 			{
-				List<Elevation> list2 = this.elevations;
-				if (list2 != null && list2.Count > 0)
+				if (this.elevations != null && this.elevations.Count > 0)
 				{
 					this.cboHorizontalAlignment.SelectedIndex = this.elevations.Count;
 				}
@@ -261,10 +256,9 @@ namespace FREEWAY_111
 		private void cboHorizontalAlignment_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			int selectedIndex = ((ComboBox)sender).SelectedIndex;
-			SlopeSelection slopeSelection = this.slopeSelection;
-			if (slopeSelection != SlopeSelection.Elevation)
+			if (this.slopeSelection != SlopeSelection.Elevation)
 			{
-				if (slopeSelection != SlopeSelection.Slope)
+				if (this.slopeSelection != SlopeSelection.Slope)
 				{
 					return;
 				}
