@@ -142,7 +142,7 @@ namespace FREEWAY_111
 
 		private void FillInDataToGridView(bool isInitialization)
 		{
-			int num = 0;
+			int rowIndex = 0;
 			if (this.slopeSelection != SlopeSelection.Elevation)
 			{
 				if (this.slopeSelection == SlopeSelection.Slope)
@@ -155,11 +155,11 @@ namespace FREEWAY_111
 							{
 								this.dgv1.Rows.Add();
 							}
-							((DataGridViewTextBoxCell)this.dgv1.Rows[num].Cells[0]).Value = num + 1;
-							((DataGridViewCell)this.dgv1.Rows[num].Cells[1]).Value = slope.start;
-							((DataGridViewCell)this.dgv1.Rows[num].Cells[2]).Value = slope.end;
-							((DataGridViewCell)this.dgv1.Rows[num].Cells[3]).Value = slope.slope;
-							num++;
+							((DataGridViewTextBoxCell)this.dgv1.Rows[rowIndex].Cells[0]).Value = rowIndex + 1;
+							this.dgv1.Rows[rowIndex].Cells[1].Value = slope.start;
+							this.dgv1.Rows[rowIndex].Cells[2].Value = slope.end;
+							this.dgv1.Rows[rowIndex].Cells[3].Value = slope.slope;
+							rowIndex++;
 						}
 						catch
 						{
@@ -178,10 +178,10 @@ namespace FREEWAY_111
 						{
 							this.dgv2.Rows.Add();
 						}
-						((DataGridViewTextBoxCell)this.dgv2.Rows[num].Cells[0]).Value = num + 1;
-						((DataGridViewCell)this.dgv2.Rows[num].Cells[1]).Value = elevation.start;
-						((DataGridViewCell)this.dgv2.Rows[num].Cells[2]).Value = elevation.elevation;
-						num++;
+						((DataGridViewTextBoxCell)this.dgv2.Rows[rowIndex].Cells[0]).Value = rowIndex + 1;
+						this.dgv2.Rows[rowIndex].Cells[1].Value = elevation.start;
+						this.dgv2.Rows[rowIndex].Cells[2].Value = elevation.elevation;
+						rowIndex++;
 					}
 					catch
 					{
@@ -263,15 +263,14 @@ namespace FREEWAY_111
 					return;
 				}
 				this.slopes.Clear();
-				foreach (object obj in ((IEnumerable)this.dgv1.Rows))
+				foreach (DataGridViewRow row in this.dgv1.Rows)
 				{
-					DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
 					try
 					{
-						double num = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[1]).Value.ToString());
-						double num2 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[2]).Value.ToString());
-						double num3 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[3]).Value.ToString());
-						Slope item = new Slope(num, num2, num3);
+						double start = double.Parse(row.Cells[1].Value.ToString());
+						double end = double.Parse(row.Cells[2].Value.ToString());
+						double grade = double.Parse(row.Cells[3].Value.ToString());
+						Slope item = new Slope(start, end, grade);
 						this.slopes.Add(item);
 					}
 					catch
@@ -281,9 +280,7 @@ namespace FREEWAY_111
 				this.dgv1.Rows.Clear();
 				if (selectedIndex > 0)
 				{
-					int num4 = 1;
-					int num5 = selectedIndex;
-					for (int i = num4; i <= num5; i++)
+					for (int i = 1; i <= selectedIndex; i++)
 					{
 						this.dgv1.Rows.Add();
 						this.dgv1.Rows[i - 1].Cells[0].Value = i;
@@ -298,15 +295,14 @@ namespace FREEWAY_111
 			else
 			{
 				this.elevations.Clear();
-				foreach (object obj2 in ((IEnumerable)this.dgv2.Rows))
+				foreach (DataGridViewRow row in this.dgv2.Rows)
 				{
-					DataGridViewRow dataGridViewRow2 = (DataGridViewRow)obj2;
 					try
 					{
-						double num6 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[1]).Value.ToString());
-						double num7 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[2]).Value.ToString());
-						Elevation item2 = new Elevation(num6, num7);
-						this.elevations.Add(item2);
+						double start = double.Parse(row.Cells[1].Value.ToString());
+						double elevation = double.Parse(row.Cells[2].Value.ToString());
+						Elevation item = new Elevation(start, elevation);
+						this.elevations.Add(item);
 					}
 					catch
 					{
@@ -315,9 +311,7 @@ namespace FREEWAY_111
 				this.dgv2.Rows.Clear();
 				if (selectedIndex > 0)
 				{
-					int num8 = 1;
-					int num9 = selectedIndex;
-					for (int j = num8; j <= num9; j++)
+					for (int j = 1; j <= selectedIndex; j++)
 					{
 						this.dgv2.Rows.Add();
 						this.dgv2.Rows[j - 1].Cells[0].Value = j;
