@@ -1,6 +1,5 @@
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -329,10 +328,7 @@ namespace FREEWAY_111
 			this.elevations_temp = new List<Elevation>(this.elevations);
 			this.elevations.Clear();
 			this.slopes_temp = new List<Slope>();
-			this.slopes.ForEach(new Action<Slope>(delegate(Slope i)
-			{
-				this.slopes_temp.Add(i);
-			}));
+			this.slopes.ForEach(i => this.slopes_temp.Add(i));
 			this.slopes.Clear();
 			if (Conversions.ToDouble(this.cboHorizontalAlignment.SelectedIndex.ToString()) == 0.0)
 			{
@@ -346,32 +342,31 @@ namespace FREEWAY_111
 					{
 					case SlopeSelection.Elevation:
 					{
-						double num = 0.0;
-						double num2 = 0.0;
-						foreach (object obj in ((IEnumerable)this.dgv2.Rows))
+						double prevStart = 0.0;
+						double prevElevation = 0.0;
+						foreach (DataGridViewRow row in this.dgv2.Rows)
 						{
-							DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
-							double num3 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[1]).Value.ToString());
-							double num4 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[2]).Value.ToString());
-							if (num3 != 0.0 && num3 <= num)
+							double start = double.Parse(row.Cells[1].Value.ToString());
+							double elevation = double.Parse(row.Cells[2].Value.ToString());
+							if (start != 0.0 && start <= prevStart)
 							{
 								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "前一行的定位點< 後一行的定位點" : "前一行的定位點< 後一行的定位點");
 								this.recovery();
 								return;
 							}
-							if (num3 != 0.0)
+							if (start != 0.0)
 							{
-								double num5 = (num4 - num2) / ((num3 - num) * 1000.0);
-								if (num5 > 0.12 || num5 < -0.12)
+								double grade = (elevation - prevElevation) / ((start - prevStart) * 1000.0);
+								if (grade > 0.12 || grade < -0.12)
 								{
 									MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "坡度範圍須介於-12%~12%" : "坡度範圍須介於-12%~12%");
 									this.recovery();
 									return;
 								}
 							}
-							num = num3;
-							num2 = num4;
-							Elevation item = new Elevation(num3, num4);
+							prevStart = start;
+							prevElevation = elevation;
+							Elevation item = new Elevation(start, elevation);
 							this.elevations.Add(item);
 						}
 						if (this.elevations.Count == 0)
@@ -379,7 +374,7 @@ namespace FREEWAY_111
 							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "您尚未新增任何資料" : "No data is filled in.");
 							return;
 						}
-						if (num != double.Parse(this.alen))
+						if (prevStart != double.Parse(this.alen))
 						{
 							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "最後一個定位點須為節線終點" : "最後一個定位點須為節線終點");
 							this.recovery();
@@ -400,37 +395,36 @@ namespace FREEWAY_111
 					}
 					case SlopeSelection.Slope:
 					{
-						double num6 = 0.0;
-						double num7 = 0.0;
-						foreach (object obj2 in ((IEnumerable)this.dgv1.Rows))
+						double lastEnd = 0.0;
+						double prevEnd = 0.0;
+						foreach (DataGridViewRow row in this.dgv1.Rows)
 						{
-							DataGridViewRow dataGridViewRow2 = (DataGridViewRow)obj2;
-							double num8 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[1]).Value.ToString());
-							double num9 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[2]).Value.ToString());
-							double slope_ = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[3]).Value.ToString());
-							num6 = num9;
-							if (num8 >= num9)
+							double startPoint = double.Parse(row.Cells[1].Value.ToString());
+							double endPoint = double.Parse(row.Cells[2].Value.ToString());
+							double slopeValue = double.Parse(row.Cells[3].Value.ToString());
+							lastEnd = endPoint;
+							if (startPoint >= endPoint)
 							{
 								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "終點要 > 並且 ≠ 起點" : "End point must be more than 0km.");
 								this.recovery();
 								return;
 							}
-							if (num7 != 0.0 && num8 <= num7)
+							if (prevEnd != 0.0 && startPoint <= prevEnd)
 							{
 								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "前一行的坡度終點 < 後一行的坡度起點" : "前一行的坡度終點 < 後一行的坡度起點");
 								this.recovery();
 								return;
 							}
-							num7 = num9;
-							if (num8 > double.Parse(this.alen) | num9 > double.Parse(this.alen))
+							prevEnd = endPoint;
+							if (startPoint > double.Parse(this.alen) | endPoint > double.Parse(this.alen))
 							{
 								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "坡度路段設定超出節線長度" : "Setting of grade segments is out of the link.");
 								this.recovery();
 								return;
 							}
-							double start = Math.Round(num8, 2, MidpointRounding.AwayFromZero);
-							double end = Math.Round(num9, 2, MidpointRounding.AwayFromZero);
-							double grade = Math.Round(slope_, 1, MidpointRounding.AwayFromZero);
+							double start = Math.Round(startPoint, 2, MidpointRounding.AwayFromZero);
+							double end = Math.Round(endPoint, 2, MidpointRounding.AwayFromZero);
+							double grade = Math.Round(slopeValue, 1, MidpointRounding.AwayFromZero);
 							Slope item = new Slope(start, end, grade);
 							this.slopes.Add(item);
 						}
@@ -439,7 +433,7 @@ namespace FREEWAY_111
 							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "您尚未新增任何資料" : "No data is filled in.");
 							return;
 						}
-						if (num6 != double.Parse(this.alen))
+						if (lastEnd != double.Parse(this.alen))
 						{
 							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "最後一個坡度的終點須為節線終點" : "最後一個坡度的終點須為節線終點");
 							this.recovery();
