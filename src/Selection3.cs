@@ -323,7 +323,7 @@ namespace FREEWAY_111
             #region 展開各行的節線資訊
 
             int z = 0;
-            int my_row = -1;
+            int reservedRow = -1;
 
             foreach (ReservedLane line in lanes)
             {
@@ -375,7 +375,7 @@ namespace FREEWAY_111
 
 
                     if (line.controlWay != ControlWay.D)
-                        my_row = z;
+                        reservedRow = z;
 
                     #endregion
 
@@ -401,7 +401,7 @@ namespace FREEWAY_111
                 {
                     try
                     {
-                        if (t == my_row)
+                        if (t == reservedRow)
                         {
                             #region 使用車種
 
@@ -700,7 +700,7 @@ namespace FREEWAY_111
 
             int reservedCount = 0;
 
-            int my_row1 = -1;
+            int hovRow = -1;
 
             try
             {
@@ -712,16 +712,16 @@ namespace FREEWAY_111
                     LaneType laneType = getLaneType(row.Cells[0].Value.ToString());
                     //起點
                     
-                    double My_start = row.Cells[1].Value != null ? double.Parse(row.Cells[1].Value.ToString()) : -1;
+                    double startPoint = row.Cells[1].Value != null ? double.Parse(row.Cells[1].Value.ToString()) : -1;
                     //終點
-                    double My_end = row.Cells[2].Value != null ? double.Parse(row.Cells[2].Value.ToString()) : -1;
+                    double endPoint = row.Cells[2].Value != null ? double.Parse(row.Cells[2].Value.ToString()) : -1;
                     //管制方式
                     ControlWay controlWay = getControlWay(row.Cells[3].Value.ToString());
 
                     //使用車種
-                    CarType carType1 = row.Cells[4].Value != null ? getCarType(row.Cells[4].Value.ToString()) : 0;
-                    CarType carType2 = row.Cells[5].Value != null ? getCarType(row.Cells[5].Value.ToString()) : 0;
-                    CarType carType3 = row.Cells[6].Value != null ? getCarType(row.Cells[6].Value.ToString()) : 0;
+                    CarType carType1 = row.Cells[4].Value != null ? getCarType(row.Cells[4].Value.ToString()) : CarType.NA;
+                    CarType carType2 = row.Cells[5].Value != null ? getCarType(row.Cells[5].Value.ToString()) : CarType.NA;
+                    CarType carType3 = row.Cells[6].Value != null ? getCarType(row.Cells[6].Value.ToString()) : CarType.NA;
 
                     #region 使用車種
 
@@ -732,10 +732,10 @@ namespace FREEWAY_111
 
                     if (controlWay == ControlWay.B)
                     {
-                        my_row1 = row.Index;
+                        hovRow = row.Index;
                     }
 
-                    if (!(My_start >= 0 && AlenLeft > My_start && My_end > My_start && AlenLeft >= My_end))
+                    if (!(startPoint >= 0 && AlenLeft > startPoint && endPoint > startPoint && AlenLeft >= endPoint))
                     {
                         String str = "  起點、終點超出節線範圍";
                         MessageBox.Show("上方表格  " + row.Cells[0].Value.ToString() + str);
@@ -743,7 +743,7 @@ namespace FREEWAY_111
                         return;
                     }
 
-                    if ((int)carType2 != 0)
+                    if (carType2 != CarType.NA)
                     {
                         if (carType1 == carType2 || carType2 == carType3 || carType3 == carType1)
                         {
@@ -775,7 +775,7 @@ namespace FREEWAY_111
                         #endregion
                     #endregion
 
-                    ReservedLane templine = new ReservedLane(laneType, My_start, My_end, controlWay, carType1, carType2, carType3);
+                    ReservedLane templine = new ReservedLane(laneType, startPoint, endPoint, controlWay, carType1, carType2, carType3);
                     
 
                     #region 放進lanes中
@@ -806,18 +806,18 @@ namespace FREEWAY_111
                     LaneType laneType = getLaneType(row.Cells["dataGridViewTextBoxColumn1"].Value.ToString());
 
                     //使用這三項    
-                    if (my_row1 == row.Index)
+                    if (hovRow == row.Index)
                     {
 
                         #region 使用這三項
-                        CarType carType11 = dgv.Rows[row.Index].Cells[4].Value != null ? getCarType(dgv.Rows[row.Index].Cells[4].Value.ToString()) : 0;
-                        CarType carType22 = dgv.Rows[row.Index].Cells[5].Value != null ? getCarType(dgv.Rows[row.Index].Cells[5].Value.ToString()) : 0;
-                        CarType carType33 = dgv.Rows[row.Index].Cells[6].Value != null ? getCarType(dgv.Rows[row.Index].Cells[6].Value.ToString()) : 0;
+                        CarType reservedCarType1 = dgv.Rows[row.Index].Cells[4].Value != null ? getCarType(dgv.Rows[row.Index].Cells[4].Value.ToString()) : CarType.NA;
+                        CarType reservedCarType2 = dgv.Rows[row.Index].Cells[5].Value != null ? getCarType(dgv.Rows[row.Index].Cells[5].Value.ToString()) : CarType.NA;
+                        CarType reservedCarType3 = dgv.Rows[row.Index].Cells[6].Value != null ? getCarType(dgv.Rows[row.Index].Cells[6].Value.ToString()) : CarType.NA;
 
                         //新增使用車種
-                        CarType carType1 = row.Cells[1].Value != null ? getCarType(row.Cells[1].Value.ToString()) : 0;
-                        CarType carType2 = row.Cells[2].Value != null ? getCarType(row.Cells[2].Value.ToString()) : 0;
-                        CarType carType3 = row.Cells[3].Value != null ? getCarType(row.Cells[3].Value.ToString()) : 0;
+                        CarType carType1 = row.Cells[1].Value != null ? getCarType(row.Cells[1].Value.ToString()) : CarType.NA;
+                        CarType carType2 = row.Cells[2].Value != null ? getCarType(row.Cells[2].Value.ToString()) : CarType.NA;
+                        CarType carType3 = row.Cells[3].Value != null ? getCarType(row.Cells[3].Value.ToString()) : CarType.NA;
 
                         double Car = row.Cells[4].Value != null && row.Cells[4].Value.ToString() != "" ? double.Parse(row.Cells[4].Value.ToString()) : -1;
                         double TourBus = row.Cells[5].Value != null && row.Cells[5].Value.ToString() != "" ? double.Parse(row.Cells[5].Value.ToString()) : -1;
@@ -825,7 +825,7 @@ namespace FREEWAY_111
                         double ComeIn = row.Cells[7].Value != null && row.Cells[7].Value.ToString() != "" ? double.Parse(row.Cells[7].Value.ToString()) : -1;
                         double Leave = row.Cells[8].Value != null && row.Cells[8].Value.ToString() != "" ? double.Parse(row.Cells[8].Value.ToString()) : -1;
 
-                        if ((int)carType2 != 0)
+                        if (carType2 != CarType.NA)
                         {
                             if (carType1 == carType2 || carType2 == carType3 || carType3 == carType1)
                             {
@@ -836,7 +836,7 @@ namespace FREEWAY_111
                             }
                         }
 
-                        if ((int)carType1 != 0 && (carType1 == carType11 || carType1 == carType22 || carType1 == carType33))
+                        if (carType1 != CarType.NA && (carType1 == reservedCarType1 || carType1 == reservedCarType2 || carType1 == reservedCarType3))
                         {
                             String str = "  與上方表格使用車種重複";
                             MessageBox.Show("下方表格  " + row.Cells["dataGridViewTextBoxColumn1"].Value.ToString() + str);
@@ -844,7 +844,7 @@ namespace FREEWAY_111
                             return;
                         }
 
-                        if ((int)carType2 != 0 && (carType2 == carType11 || carType2 == carType22 || carType2 == carType33))
+                        if (carType2 != CarType.NA && (carType2 == reservedCarType1 || carType2 == reservedCarType2 || carType2 == reservedCarType3))
                         {
                             String str = "  與上方表格使用車種重複";
                             MessageBox.Show("下方表格  " + row.Cells["dataGridViewTextBoxColumn1"].Value.ToString() + str);
@@ -852,7 +852,7 @@ namespace FREEWAY_111
                             return;
                         }
 
-                        if ((int)carType3 != 0 && (carType3 == carType11 || carType3 == carType22 || carType3 == carType33))
+                        if (carType3 != CarType.NA && (carType3 == reservedCarType1 || carType3 == reservedCarType2 || carType3 == reservedCarType3))
                         {
                             String str = "  與上方表格使用車種重複";
                             MessageBox.Show("下方表格  " + row.Cells["dataGridViewTextBoxColumn1"].Value.ToString() + str);
