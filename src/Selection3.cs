@@ -672,17 +672,17 @@ namespace FREEWAY_111
             #endregion
         }
 
-        private void dgv2_Table(int Row, bool B)
+        private void dgv2_Table(int row, bool readOnly)
         {
             
-            dgv2.Rows[Row].Cells[1].ReadOnly = B;
-            dgv2.Rows[Row].Cells[2].ReadOnly = true;
-            dgv2.Rows[Row].Cells[3].ReadOnly = true;
-            dgv2.Rows[Row].Cells[4].ReadOnly = B;
-            dgv2.Rows[Row].Cells[5].ReadOnly = B;
-            dgv2.Rows[Row].Cells[6].ReadOnly = B;
-            dgv2.Rows[Row].Cells[7].ReadOnly = B;
-            dgv2.Rows[Row].Cells[8].ReadOnly = B;
+            dgv2.Rows[row].Cells[1].ReadOnly = readOnly;
+            dgv2.Rows[row].Cells[2].ReadOnly = true;
+            dgv2.Rows[row].Cells[3].ReadOnly = true;
+            dgv2.Rows[row].Cells[4].ReadOnly = readOnly;
+            dgv2.Rows[row].Cells[5].ReadOnly = readOnly;
+            dgv2.Rows[row].Cells[6].ReadOnly = readOnly;
+            dgv2.Rows[row].Cells[7].ReadOnly = readOnly;
+            dgv2.Rows[row].Cells[8].ReadOnly = readOnly;
             
         }
         private void btnConfirm_Click(object sender, EventArgs e)
