@@ -77,31 +77,31 @@ namespace FREEWAY_111
             if (!dgv.Columns.Contains("controlWay"))
             {
                 DataGridViewComboBoxColumn cmb_controlWay = new DataGridViewComboBoxColumn();
-                DataGridViewComboBoxCell csidebay = new DataGridViewComboBoxCell();
+                DataGridViewComboBoxCell cellControlWay = new DataGridViewComboBoxCell();
 
 
                 if (userUICulture == "zh-TW")
                 {
-                    csidebay.Items.Add(new ComboData("必須使用，其他車種不能進入", "必須使用，其他車種不能進入"));
-                    csidebay.Items.Add(new ComboData("HOV車道", "HOV車道"));
-                    csidebay.Items.Add(new ComboData("一般車道及HOV車道除外，特定車種可用也可不用", "一般車道及HOV車道除外，特定車種可用也可不用"));
-                    csidebay.Items.Add(new ComboData("非專用道", "非專用道"));
+                    cellControlWay.Items.Add(new ComboData("必須使用，其他車種不能進入", "必須使用，其他車種不能進入"));
+                    cellControlWay.Items.Add(new ComboData("HOV車道", "HOV車道"));
+                    cellControlWay.Items.Add(new ComboData("一般車道及HOV車道除外，特定車種可用也可不用", "一般車道及HOV車道除外，特定車種可用也可不用"));
+                    cellControlWay.Items.Add(new ComboData("非專用道", "非專用道"));
 
                     cmb_controlWay.HeaderText = "管制方式";
                 }
                 else
                 {
-                    csidebay.Items.Add(new ComboData("Exclusive Lane", "Exclusive Lane"));
-                    csidebay.Items.Add(new ComboData("Reserved Lane (Not allowed to change lane)", "Reserved Lane (Not allowed to change lane)"));
-                    csidebay.Items.Add(new ComboData("Reserved Lane (Allowed to change lane)", "Reserved Lane (Allowed to change lane)"));
-                    csidebay.Items.Add(new ComboData("Non-restricted Lane", "Non-restricted Lane"));
+                    cellControlWay.Items.Add(new ComboData("Exclusive Lane", "Exclusive Lane"));
+                    cellControlWay.Items.Add(new ComboData("Reserved Lane (Not allowed to change lane)", "Reserved Lane (Not allowed to change lane)"));
+                    cellControlWay.Items.Add(new ComboData("Reserved Lane (Allowed to change lane)", "Reserved Lane (Allowed to change lane)"));
+                    cellControlWay.Items.Add(new ComboData("Non-restricted Lane", "Non-restricted Lane"));
                     cmb_controlWay.HeaderText = "Right-of-Way";
 
                 }
 
-                csidebay.DisplayMember = "Display";
-                csidebay.ValueMember = "Value";
-                cmb_controlWay.CellTemplate = csidebay;
+                cellControlWay.DisplayMember = "Display";
+                cellControlWay.ValueMember = "Value";
+                cmb_controlWay.CellTemplate = cellControlWay;
 
                 dgv.Columns.Insert(3, cmb_controlWay);
             }
@@ -189,31 +189,31 @@ namespace FREEWAY_111
             if (!dgv.Columns.Contains("controlWay"))
             {
                 DataGridViewComboBoxColumn cmb_controlWay = new DataGridViewComboBoxColumn();
-                DataGridViewComboBoxCell csidebay = new DataGridViewComboBoxCell();
+                DataGridViewComboBoxCell cellControlWay = new DataGridViewComboBoxCell();
 
 
                 if (userUICulture == "zh-TW")
                 {
-                    csidebay.Items.Add(new ComboData("必須使用，其他車種不能進入", "必須使用，其他車種不能進入"));
-                    csidebay.Items.Add(new ComboData("HOV車道", "HOV車道"));
-                    csidebay.Items.Add(new ComboData("一般車道及HOV車道除外，特定車種可用也可不用", "一般車道及HOV車道除外，特定車種可用也可不用"));
-                    csidebay.Items.Add(new ComboData("非專用道", "非專用道"));
+                    cellControlWay.Items.Add(new ComboData("必須使用，其他車種不能進入", "必須使用，其他車種不能進入"));
+                    cellControlWay.Items.Add(new ComboData("HOV車道", "HOV車道"));
+                    cellControlWay.Items.Add(new ComboData("一般車道及HOV車道除外，特定車種可用也可不用", "一般車道及HOV車道除外，特定車種可用也可不用"));
+                    cellControlWay.Items.Add(new ComboData("非專用道", "非專用道"));
 
                     cmb_controlWay.HeaderText = "管制方式";
                 }
                 else
                 {
-                    csidebay.Items.Add(new ComboData("Exclusive Lane", "Exclusive Lane"));
-                    csidebay.Items.Add(new ComboData("Reserved Lane (Not allowed to change lane)", "Reserved Lane (Not allowed to change lane)"));
-                    csidebay.Items.Add(new ComboData("Reserved Lane (Allowed to change lane)", "Reserved Lane (Allowed to change lane)"));
-                    csidebay.Items.Add(new ComboData("Non-restricted Lane", "Non-restricted Lane"));
+                    cellControlWay.Items.Add(new ComboData("Exclusive Lane", "Exclusive Lane"));
+                    cellControlWay.Items.Add(new ComboData("Reserved Lane (Not allowed to change lane)", "Reserved Lane (Not allowed to change lane)"));
+                    cellControlWay.Items.Add(new ComboData("Reserved Lane (Allowed to change lane)", "Reserved Lane (Allowed to change lane)"));
+                    cellControlWay.Items.Add(new ComboData("Non-restricted Lane", "Non-restricted Lane"));
                     cmb_controlWay.HeaderText = "Right-of-Way";
 
                 }
 
-                csidebay.DisplayMember = "Display";
-                csidebay.ValueMember = "Value";
-                cmb_controlWay.CellTemplate = csidebay;
+                cellControlWay.DisplayMember = "Display";
+                cellControlWay.ValueMember = "Value";
+                cmb_controlWay.CellTemplate = cellControlWay;
 
                 dgv.Columns.Insert(3, cmb_controlWay);
             }
