@@ -198,8 +198,8 @@ namespace FREEWAY_111
             lanes.Clear();
             try
             {
-                bool fg = true;
-                double buffer = 0;
+                bool checkShoulderStart = true;
+                double prevEnd = 0;
                 int laneN = int.Parse(nfast);
                 int shoulderN = 0;
                 int hillN = 0;
@@ -219,14 +219,14 @@ namespace FREEWAY_111
                         return;
 
                     }
-                    else if (buffer != 0 && startPoint <= buffer)
+                    else if (prevEnd != 0 && startPoint <= prevEnd)
                     {
                         string text = userUICulture == "zh-TW" ? "前一行的車道終點 < 後一行的車道起點" : "前一行的車道終點 < 後一行的車道起點";
                         MessageBox.Show(text);
                         recovery();
                         return;
                     }
-                    buffer = endPoint;
+                    prevEnd = endPoint;
                     if (startPoint > double.Parse(alen) || endPoint > double.Parse(alen))
                     {
                         string text = userUICulture == "zh-TW" ? "車道設定超出節線長度" : "Setting of side bay is out of the link.";
@@ -234,10 +234,10 @@ namespace FREEWAY_111
                         recovery();
                         return;
                     }
-                    if (fg && (type == "路肩" || type == "Shoulder") && (startPoint != 0))
+                    if (checkShoulderStart && (type == "路肩" || type == "Shoulder") && (startPoint != 0))
                     {
                         string text = userUICulture == "zh-TW" ? "路肩之起點須為 0" : "路肩之起點須為 0";
-                        fg = false;
+                        checkShoulderStart = false;
                         MessageBox.Show(text);
                         recovery();
                         return;
