@@ -1,6 +1,5 @@
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -111,10 +110,9 @@ namespace FREEWAY_111
 
 		private void Selection4_Load(object sender, EventArgs e)
 		{
-			SlopeSelection slopeSelection = this.slopeSelection;
-			if (slopeSelection != SlopeSelection.Elevation)
+			if (this.slopeSelection != SlopeSelection.Elevation)
 			{
-				if (slopeSelection != SlopeSelection.Slope)
+				if (this.slopeSelection != SlopeSelection.Slope)
 				{
 					return;
 				}
@@ -143,11 +141,10 @@ namespace FREEWAY_111
 
 		private void FillInDataToGridView(bool isInitialization)
 		{
-			int num = 0;
-			SlopeSelection slopeSelection = this.slopeSelection;
-			if (slopeSelection != SlopeSelection.Elevation)
+			int rowIndex = 0;
+			if (this.slopeSelection != SlopeSelection.Elevation)
 			{
-				if (slopeSelection == SlopeSelection.Slope)
+				if (this.slopeSelection == SlopeSelection.Slope)
 				{
 					foreach (Slope slope in this.slopes)
 					{
@@ -157,11 +154,11 @@ namespace FREEWAY_111
 							{
 								this.dgv1.Rows.Add();
 							}
-							((DataGridViewTextBoxCell)this.dgv1.Rows[num].Cells[0]).Value = num + 1;
-							((DataGridViewCell)this.dgv1.Rows[num].Cells[1]).Value = slope.start;
-							((DataGridViewCell)this.dgv1.Rows[num].Cells[2]).Value = slope.end;
-							((DataGridViewCell)this.dgv1.Rows[num].Cells[3]).Value = slope.slope;
-							num++;
+							((DataGridViewTextBoxCell)this.dgv1.Rows[rowIndex].Cells[0]).Value = rowIndex + 1;
+							this.dgv1.Rows[rowIndex].Cells[1].Value = slope.start;
+							this.dgv1.Rows[rowIndex].Cells[2].Value = slope.end;
+							this.dgv1.Rows[rowIndex].Cells[3].Value = slope.slope;
+							rowIndex++;
 						}
 						catch
 						{
@@ -180,10 +177,10 @@ namespace FREEWAY_111
 						{
 							this.dgv2.Rows.Add();
 						}
-						((DataGridViewTextBoxCell)this.dgv2.Rows[num].Cells[0]).Value = num + 1;
-						((DataGridViewCell)this.dgv2.Rows[num].Cells[1]).Value = elevation.start;
-						((DataGridViewCell)this.dgv2.Rows[num].Cells[2]).Value = elevation.elevation;
-						num++;
+						((DataGridViewTextBoxCell)this.dgv2.Rows[rowIndex].Cells[0]).Value = rowIndex + 1;
+						this.dgv2.Rows[rowIndex].Cells[1].Value = elevation.start;
+						this.dgv2.Rows[rowIndex].Cells[2].Value = elevation.elevation;
+						rowIndex++;
 					}
 					catch
 					{
@@ -204,15 +201,13 @@ namespace FREEWAY_111
 
 		public void AnchorCboBoxSelectedIndex()
 		{
-			SlopeSelection slopeSelection = this.slopeSelection;
-			if (slopeSelection != SlopeSelection.Elevation)
+			if (this.slopeSelection != SlopeSelection.Elevation)
 			{
-				if (slopeSelection != SlopeSelection.Slope)
+				if (this.slopeSelection != SlopeSelection.Slope)
 				{
 					return;
 				}
-				List<Slope> list = this.slopes;
-				if (list != null && list.Count > 0)
+				if (this.slopes != null && this.slopes.Count > 0)
 				{
 					this.cboHorizontalAlignment.SelectedIndex = this.slopes.Count;
 					return;
@@ -220,8 +215,7 @@ namespace FREEWAY_111
 			}
 			else
 			{
-				List<Elevation> list2 = this.elevations;
-				if (list2 != null && list2.Count > 0)
+				if (this.elevations != null && this.elevations.Count > 0)
 				{
 					this.cboHorizontalAlignment.SelectedIndex = this.elevations.Count;
 				}
@@ -261,23 +255,21 @@ namespace FREEWAY_111
 		private void cboHorizontalAlignment_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			int selectedIndex = ((ComboBox)sender).SelectedIndex;
-			SlopeSelection slopeSelection = this.slopeSelection;
-			if (slopeSelection != SlopeSelection.Elevation)
+			if (this.slopeSelection != SlopeSelection.Elevation)
 			{
-				if (slopeSelection != SlopeSelection.Slope)
+				if (this.slopeSelection != SlopeSelection.Slope)
 				{
 					return;
 				}
 				this.slopes.Clear();
-				foreach (object obj in ((IEnumerable)this.dgv1.Rows))
+				foreach (DataGridViewRow row in this.dgv1.Rows)
 				{
-					DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
 					try
 					{
-						double num = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[1]).Value.ToString());
-						double num2 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[2]).Value.ToString());
-						double num3 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[3]).Value.ToString());
-						Slope item = new Slope(num, num2, num3);
+						double start = double.Parse(row.Cells[1].Value.ToString());
+						double end = double.Parse(row.Cells[2].Value.ToString());
+						double grade = double.Parse(row.Cells[3].Value.ToString());
+						Slope item = new Slope(start, end, grade);
 						this.slopes.Add(item);
 					}
 					catch
@@ -287,9 +279,7 @@ namespace FREEWAY_111
 				this.dgv1.Rows.Clear();
 				if (selectedIndex > 0)
 				{
-					int num4 = 1;
-					int num5 = selectedIndex;
-					for (int i = num4; i <= num5; i++)
+					for (int i = 1; i <= selectedIndex; i++)
 					{
 						this.dgv1.Rows.Add();
 						this.dgv1.Rows[i - 1].Cells[0].Value = i;
@@ -304,15 +294,14 @@ namespace FREEWAY_111
 			else
 			{
 				this.elevations.Clear();
-				foreach (object obj2 in ((IEnumerable)this.dgv2.Rows))
+				foreach (DataGridViewRow row in this.dgv2.Rows)
 				{
-					DataGridViewRow dataGridViewRow2 = (DataGridViewRow)obj2;
 					try
 					{
-						double num6 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[1]).Value.ToString());
-						double num7 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[2]).Value.ToString());
-						Elevation item2 = new Elevation(num6, num7);
-						this.elevations.Add(item2);
+						double start = double.Parse(row.Cells[1].Value.ToString());
+						double elevation = double.Parse(row.Cells[2].Value.ToString());
+						Elevation item = new Elevation(start, elevation);
+						this.elevations.Add(item);
 					}
 					catch
 					{
@@ -321,9 +310,7 @@ namespace FREEWAY_111
 				this.dgv2.Rows.Clear();
 				if (selectedIndex > 0)
 				{
-					int num8 = 1;
-					int num9 = selectedIndex;
-					for (int j = num8; j <= num9; j++)
+					for (int j = 1; j <= selectedIndex; j++)
 					{
 						this.dgv2.Rows.Add();
 						this.dgv2.Rows[j - 1].Cells[0].Value = j;
@@ -341,10 +328,7 @@ namespace FREEWAY_111
 			this.elevations_temp = new List<Elevation>(this.elevations);
 			this.elevations.Clear();
 			this.slopes_temp = new List<Slope>();
-			this.slopes.ForEach(new Action<Slope>(delegate(Slope i)
-			{
-				this.slopes_temp.Add(i);
-			}));
+			this.slopes.ForEach(i => this.slopes_temp.Add(i));
 			this.slopes.Clear();
 			if (Conversions.ToDouble(this.cboHorizontalAlignment.SelectedIndex.ToString()) == 0.0)
 			{
@@ -358,32 +342,31 @@ namespace FREEWAY_111
 					{
 					case SlopeSelection.Elevation:
 					{
-						double num = 0.0;
-						double num2 = 0.0;
-						foreach (object obj in ((IEnumerable)this.dgv2.Rows))
+						double prevStart = 0.0;
+						double prevElevation = 0.0;
+						foreach (DataGridViewRow row in this.dgv2.Rows)
 						{
-							DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
-							double num3 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[1]).Value.ToString());
-							double num4 = double.Parse(((DataGridViewCell)dataGridViewRow.Cells[2]).Value.ToString());
-							if (num3 != 0.0 && num3 <= num)
+							double start = double.Parse(row.Cells[1].Value.ToString());
+							double elevation = double.Parse(row.Cells[2].Value.ToString());
+							if (start != 0.0 && start <= prevStart)
 							{
 								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "前一行的定位點< 後一行的定位點" : "前一行的定位點< 後一行的定位點");
 								this.recovery();
 								return;
 							}
-							if (num3 != 0.0)
+							if (start != 0.0)
 							{
-								double num5 = (num4 - num2) / ((num3 - num) * 1000.0);
-								if (num5 > 0.12 || num5 < -0.12)
+								double grade = (elevation - prevElevation) / ((start - prevStart) * 1000.0);
+								if (grade > 0.12 || grade < -0.12)
 								{
 									MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "坡度範圍須介於-12%~12%" : "坡度範圍須介於-12%~12%");
 									this.recovery();
 									return;
 								}
 							}
-							num = num3;
-							num2 = num4;
-							Elevation item = new Elevation(num3, num4);
+							prevStart = start;
+							prevElevation = elevation;
+							Elevation item = new Elevation(start, elevation);
 							this.elevations.Add(item);
 						}
 						if (this.elevations.Count == 0)
@@ -391,7 +374,7 @@ namespace FREEWAY_111
 							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "您尚未新增任何資料" : "No data is filled in.");
 							return;
 						}
-						if (num != double.Parse(this.alen))
+						if (prevStart != double.Parse(this.alen))
 						{
 							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "最後一個定位點須為節線終點" : "最後一個定位點須為節線終點");
 							this.recovery();
@@ -412,37 +395,36 @@ namespace FREEWAY_111
 					}
 					case SlopeSelection.Slope:
 					{
-						double num6 = 0.0;
-						double num7 = 0.0;
-						foreach (object obj2 in ((IEnumerable)this.dgv1.Rows))
+						double lastEnd = 0.0;
+						double prevEnd = 0.0;
+						foreach (DataGridViewRow row in this.dgv1.Rows)
 						{
-							DataGridViewRow dataGridViewRow2 = (DataGridViewRow)obj2;
-							double num8 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[1]).Value.ToString());
-							double num9 = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[2]).Value.ToString());
-							double slope_ = double.Parse(((DataGridViewCell)dataGridViewRow2.Cells[3]).Value.ToString());
-							num6 = num9;
-							if (num8 >= num9)
+							double startPoint = double.Parse(row.Cells[1].Value.ToString());
+							double endPoint = double.Parse(row.Cells[2].Value.ToString());
+							double slopeValue = double.Parse(row.Cells[3].Value.ToString());
+							lastEnd = endPoint;
+							if (startPoint >= endPoint)
 							{
 								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "終點要 > 並且 ≠ 起點" : "End point must be more than 0km.");
 								this.recovery();
 								return;
 							}
-							if (num7 != 0.0 && num8 <= num7)
+							if (prevEnd != 0.0 && startPoint <= prevEnd)
 							{
 								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "前一行的坡度終點 < 後一行的坡度起點" : "前一行的坡度終點 < 後一行的坡度起點");
 								this.recovery();
 								return;
 							}
-							num7 = num9;
-							if (num8 > double.Parse(this.alen) | num9 > double.Parse(this.alen))
+							prevEnd = endPoint;
+							if (startPoint > double.Parse(this.alen) | endPoint > double.Parse(this.alen))
 							{
 								MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "坡度路段設定超出節線長度" : "Setting of grade segments is out of the link.");
 								this.recovery();
 								return;
 							}
-							double start = Math.Round(num8, 2, MidpointRounding.AwayFromZero);
-							double end = Math.Round(num9, 2, MidpointRounding.AwayFromZero);
-							double grade = Math.Round(slope_, 1, MidpointRounding.AwayFromZero);
+							double start = Math.Round(startPoint, 2, MidpointRounding.AwayFromZero);
+							double end = Math.Round(endPoint, 2, MidpointRounding.AwayFromZero);
+							double grade = Math.Round(slopeValue, 1, MidpointRounding.AwayFromZero);
 							Slope item = new Slope(start, end, grade);
 							this.slopes.Add(item);
 						}
@@ -451,7 +433,7 @@ namespace FREEWAY_111
 							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "您尚未新增任何資料" : "No data is filled in.");
 							return;
 						}
-						if (num6 != double.Parse(this.alen))
+						if (lastEnd != double.Parse(this.alen))
 						{
 							MessageBox.Show((Operators.CompareString(this.userUICulture, "zh-TW", false) == 0) ? "最後一個坡度的終點須為節線終點" : "最後一個坡度的終點須為節線終點");
 							this.recovery();
