@@ -688,29 +688,29 @@ namespace FREEWAY_111
                 }
             
             StreamReader SR = new StreamReader(strPath, Encoding.Default);
-            string strModLineRoadway = SR.ReadToEnd();
+            string strHTML = SR.ReadToEnd();
             SR.Close();
 
             //tab-info資訊
             string strTitle = "id=\"txtPeople\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtPeople.Text));
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtPeople.Text));
             strTitle = "id=\"txtCompany\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtCompany.Text));
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtCompany.Text));
             strTitle = "id=\"txtBoss\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtBoss.Text));
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtBoss.Text));
             strTitle = "id=\"txtPeriod\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtPeriod.Text));
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtPeriod.Text));
             strTitle = "id=\"txtProject\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtProject.Text));
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtProject.Text));
             strTitle = "id=\"txtPath\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtPath.Text));
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtPath.Text));
             strTitle = "id=\"txtStoE\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtStoE.Text));
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtStoE.Text));
             strTitle = "id=\"dtpDate\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, dtpDate.Text);
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, dtpDate.Text);
             //表格最後--分析年限
             strTitle = "id=\"txtAnalysisYear\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtAnalysisYear.Text));
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, System.Net.WebUtility.HtmlEncode(txtAnalysisYear.Text));
 
             // tab-analysis資訊
             if (rdoRun.Checked)
@@ -718,12 +718,12 @@ namespace FREEWAY_111
                 if (userUICulture != "zh-TW")
                 {
                     strTitle = "id=\"aAnalyticalType\">";
-                    strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, "Operation");
+                    strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, "Operation");
                 }
                 else
                 {
                     strTitle = "id=\"aAnalyticalType\">";
-                    strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, "運轉分析");
+                    strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, "運轉分析");
                 }
             }
             else
@@ -731,185 +731,185 @@ namespace FREEWAY_111
                 if (userUICulture != "zh-TW")
                 {
                     strTitle = "id=\"aAnalyticalType\">";
-                    strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, "Planning and Design");
+                    strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, "Planning and Design");
                 }
                 else
                 {
                     strTitle = "id=\"aAnalyticalType\">";
-                    strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, "規劃及設計分析");
+                    strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, "規劃及設計分析");
                 }
             }
             //表格-幾何設計
             strTitle = "id=\"aLane\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudLane.Value.ToString());
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudLane.Value.ToString());
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aLaneWidth\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudLaneWidth.Value.ToString() + " m");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudLaneWidth.Value.ToString() + " m");
             }
             else
             {
                 strTitle = "id=\"aLaneWidth\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudLaneWidth.Value.ToString() + " 公尺");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudLaneWidth.Value.ToString() + " 公尺");
             }
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aShoulderWidth\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudShoulderWidth.Value.ToString() + " m");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudShoulderWidth.Value.ToString() + " m");
             }
             else
             {
                 strTitle = "id=\"aShoulderWidth\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudShoulderWidth.Value.ToString() + " 公尺");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudShoulderWidth.Value.ToString() + " 公尺");
             }
             if (radioButton1.Checked)
             {
                 strTitle = "id=\"aShoulder\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, "Y");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, "Y");
             }
             else
             {
                 strTitle = "id=\"aShoulder\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, "N");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, "N");
             }
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aSpeedLimit\">";
-                if (cboSpeedLimit.SelectedItem != null) strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, cboSpeedLimit.SelectedItem.ToString() + " kph");
+                if (cboSpeedLimit.SelectedItem != null) strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, cboSpeedLimit.SelectedItem.ToString() + " kph");
             }
             else
             {
                 strTitle = "id=\"aSpeedLimit\">";
-                if (cboSpeedLimit.SelectedItem != null) strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, cboSpeedLimit.SelectedItem.ToString() + " 公里/小時");
+                if (cboSpeedLimit.SelectedItem != null) strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, cboSpeedLimit.SelectedItem.ToString() + " 公里/小時");
 
             }
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aFlowSpeed\">";
-                if (cboFlowSpeed.SelectedItem != null) strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, cboFlowSpeed.SelectedItem.ToString() + " kph");
+                if (cboFlowSpeed.SelectedItem != null) strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, cboFlowSpeed.SelectedItem.ToString() + " kph");
             }
             else
             {
                 strTitle = "id=\"aFlowSpeed\">";
-                if (cboFlowSpeed.SelectedItem != null) strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, cboFlowSpeed.SelectedItem.ToString() + " 公里/小時");
+                if (cboFlowSpeed.SelectedItem != null) strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, cboFlowSpeed.SelectedItem.ToString() + " 公里/小時");
             }
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aQ60\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudQ60.Value.ToString() + " vph");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudQ60.Value.ToString() + " vph");
             }
             else
             {
                 strTitle = "id=\"aQ60\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudQ60.Value.ToString() + " 車輛數/小時");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudQ60.Value.ToString() + " 車輛數/小時");
             }
             strTitle = "id=\"aPhf\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudPhf.Value.ToString());
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudPhf.Value.ToString());
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aQ15\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, lbQ15.Text + " vph");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, lbQ15.Text + " vph");
             }
             else
             {
                 strTitle = "id=\"aQ15\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, lbQ15.Text + " 車輛數/小時");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, lbQ15.Text + " 車輛數/小時");
 
             }
 
             //小車當量
             string pceTitle = userUICulture == "zh-TW" ? "小車當量" : "PCE";
             strTitle = "id=\"nudEc_Title\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, pceTitle);
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, pceTitle);
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aRate\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudRate.Value.ToString() + " kph");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudRate.Value.ToString() + " kph");
             }
             else
             {
                 strTitle = "id=\"aRate\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudRate.Value.ToString() + " 公里/小時");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudRate.Value.ToString() + " 公里/小時");
 
             }
             strTitle = "id=\"aEc\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudEc.Value.ToString() + " ");
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudEc.Value.ToString() + " ");
          
             strTitle = "id=\"aEsu\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, Math.Round(nudEsu.Value, 2).ToString()+" ");
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, Math.Round(nudEsu.Value, 2).ToString()+" ");
          
             strTitle = "id=\"aEt4\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, Math.Round(nudEt4.Value,2).ToString()+" ");
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, Math.Round(nudEt4.Value,2).ToString()+" ");
 
             //車種比例
             string ratioTitle = userUICulture == "zh-TW" ? "車種比例(%)" : "(%)";
             strTitle = "id=\"nudPc_Title\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, ratioTitle);
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, ratioTitle);
             strTitle = "id=\"aPc\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudPc.Value.ToString() + " %");
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudPc.Value.ToString() + " %");
             strTitle = "id=\"aPsu\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudPsu.Value.ToString() + " %");
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudPsu.Value.ToString() + " %");
             strTitle = "id=\"aPt4\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, nudPt4.Value.ToString() + " %");
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, nudPt4.Value.ToString() + " %");
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aVf\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtVf.Text + " kph");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtVf.Text + " kph");
             }
             else
             {
                 strTitle = "id=\"aVf\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtVf.Text + " 公里/小時");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtVf.Text + " 公里/小時");
 
             }
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aV\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtS.Text + " kph");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtS.Text + " kph");
             }
             else
             {
                 strTitle = "id=\"aV\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtS.Text + " 公里/小時");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtS.Text + " 公里/小時");
             }
            
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aU\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtU.Text);
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtU.Text);
             }
             else
             {
                 strTitle = "id=\"aU\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtU.Text);
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtU.Text);
 
             }
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aQ15e\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtQ15e.Text + " pcu/h");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtQ15e.Text + " pcu/h");
             }
             else
             {
                 strTitle = "id=\"aQ15e\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtQ15e.Text + " 小車/小時/車道");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtQ15e.Text + " 小車/小時/車道");
 
             }
             if (userUICulture != "zh-TW")
             {
                 strTitle = "id=\"aQmax\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtQmax.Text + " pcu/h");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtQmax.Text + " pcu/h");
             }
             else
             {
                 strTitle = "id=\"aQmax\">";
-                strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtQmax.Text + " 小車/小時/車道");
+                strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtQmax.Text + " 小車/小時/車道");
 
             }
             strTitle = "id=\"aVc\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtVc.Text);
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtVc.Text);
             strTitle = "id=\"aLos\">";
-            strModLineRoadway = strModLineRoadway.Insert(strModLineRoadway.IndexOf(strTitle) + strTitle.Length, txtLos.Text);
+            strHTML = strHTML.Insert(strHTML.IndexOf(strTitle) + strTitle.Length, txtLos.Text);
             //儲存檔案
             strPath = THCSCommon.SysFuns.ModuleDataPath(THCSCommon.SysFuns.THCSModules.FREEWAY);
             if (!System.IO.Directory.Exists(strPath))
@@ -919,7 +919,7 @@ namespace FREEWAY_111
             strPath = strPath + @"\" + mmsFilename + ".htm";
             using (StreamWriter SW = new StreamWriter(strPath, false, Encoding.Default))
             {
-                SW.Write(strModLineRoadway);
+                SW.Write(strHTML);
                 SW.Flush();
                 SW.Close();
             }

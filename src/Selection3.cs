@@ -41,14 +41,14 @@ namespace FREEWAY_111
 
 
         //程式區域變數
-        private double AlenLeft;
-        private int NfastLeft;
+        private double alen;
+        private int nfast;
         private FrmComplicatedAnalysis parent;
         string userUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
 
         private List<ReservedLane> lanes = new List<ReservedLane>();
         private List<ReservedLane> lanes_temp = new List<ReservedLane>();
-        private List<DependentLane> shortLanesLeft = new List<DependentLane>();
+        private List<DependentLane> shortLanes = new List<DependentLane>();
         private int shortLaneNumbers = 0;
         private bool selectedLeft = false;
 
@@ -60,12 +60,12 @@ namespace FREEWAY_111
             InitializeComponent();
         }
 
-        public Selection3(FrmComplicatedAnalysis parent, int shortLaneNumbers, List<DependentLane> shortLanesLeft, double AlenLeft, int NfastLeft, bool selectedLeft)
+        public Selection3(FrmComplicatedAnalysis parent, int shortLaneNumbers, List<DependentLane> shortLanes, double alen, int nfast, bool selectedLeft)
         {
             this.shortLaneNumbers = shortLaneNumbers;
-            this.shortLanesLeft = shortLanesLeft;
-            this.AlenLeft = AlenLeft;
-            this.NfastLeft = NfastLeft;
+            this.shortLanes = shortLanes;
+            this.alen = alen;
+            this.nfast = nfast;
             this.selectedLeft = selectedLeft;
             this.parent = parent;
 
@@ -115,17 +115,17 @@ namespace FREEWAY_111
                 DataGridViewComboBoxColumn cmb_VehicleType1 = new DataGridViewComboBoxColumn();
                 DataGridViewComboBoxColumn cmb_VehicleType2 = new DataGridViewComboBoxColumn();
                 DataGridViewComboBoxColumn cmb_VehicleType3 = new DataGridViewComboBoxColumn();
-                DataGridViewComboBoxCell array_vehicle = new DataGridViewComboBoxCell();
+                DataGridViewComboBoxCell cellVehicle = new DataGridViewComboBoxCell();
 
                 if (userUICulture == "zh-TW")
                 {
-                    array_vehicle.Items.Add(new ComboData("", ""));
-                    array_vehicle.Items.Add(new ComboData("小車", "小車"));
-                    array_vehicle.Items.Add(new ComboData("遊覽車", "遊覽車"));
-                    array_vehicle.Items.Add(new ComboData("大貨車", "大貨車"));
-                    array_vehicle.Items.Add(new ComboData("半聯結車", "半聯結車"));
-                    array_vehicle.Items.Add(new ComboData("全聯結車", "全聯結車"));
-                    array_vehicle.Items.Add(new ComboData("市區排班公車", "市區排班公車"));
+                    cellVehicle.Items.Add(new ComboData("", ""));
+                    cellVehicle.Items.Add(new ComboData("小車", "小車"));
+                    cellVehicle.Items.Add(new ComboData("遊覽車", "遊覽車"));
+                    cellVehicle.Items.Add(new ComboData("大貨車", "大貨車"));
+                    cellVehicle.Items.Add(new ComboData("半聯結車", "半聯結車"));
+                    cellVehicle.Items.Add(new ComboData("全聯結車", "全聯結車"));
+                    cellVehicle.Items.Add(new ComboData("市區排班公車", "市區排班公車"));
 
                     cmb_VehicleType1.HeaderText = "使用車種1";
                     cmb_VehicleType2.HeaderText = "使用車種2";
@@ -133,25 +133,25 @@ namespace FREEWAY_111
                 }
                 else
                 {
-                    array_vehicle.Items.Add(new ComboData("", ""));
-                    array_vehicle.Items.Add(new ComboData("Car", "Car"));
-                    array_vehicle.Items.Add(new ComboData("Tour Bus", "Tour Bus"));
-                    array_vehicle.Items.Add(new ComboData("Bus", "Bus"));
-                    array_vehicle.Items.Add(new ComboData("Truck", "Truck"));
-                    array_vehicle.Items.Add(new ComboData("Tractor-Semi Trailer", "Tractor-Semi Trailer"));
-                    array_vehicle.Items.Add(new ComboData("Tractor-Full Trailer", "Tractor-Full Trailer"));
+                    cellVehicle.Items.Add(new ComboData("", ""));
+                    cellVehicle.Items.Add(new ComboData("Car", "Car"));
+                    cellVehicle.Items.Add(new ComboData("Tour Bus", "Tour Bus"));
+                    cellVehicle.Items.Add(new ComboData("Bus", "Bus"));
+                    cellVehicle.Items.Add(new ComboData("Truck", "Truck"));
+                    cellVehicle.Items.Add(new ComboData("Tractor-Semi Trailer", "Tractor-Semi Trailer"));
+                    cellVehicle.Items.Add(new ComboData("Tractor-Full Trailer", "Tractor-Full Trailer"));
 
                     cmb_VehicleType1.HeaderText = "Vehicle Type 1";
                     cmb_VehicleType2.HeaderText = "Vehicle Type 2";
                     cmb_VehicleType3.HeaderText = "Vehicle Type 3";
                 }
 
-                array_vehicle.DisplayMember = "Display";
-                array_vehicle.ValueMember = "Value";
+                cellVehicle.DisplayMember = "Display";
+                cellVehicle.ValueMember = "Value";
 
-                cmb_VehicleType1.CellTemplate = array_vehicle;
-                cmb_VehicleType2.CellTemplate = array_vehicle;
-                cmb_VehicleType3.CellTemplate = array_vehicle;
+                cmb_VehicleType1.CellTemplate = cellVehicle;
+                cmb_VehicleType2.CellTemplate = cellVehicle;
+                cmb_VehicleType3.CellTemplate = cellVehicle;
 
                 dgv.Columns.Insert(4, cmb_VehicleType1);
                 dgv.Columns.Insert(5, cmb_VehicleType2);
@@ -171,12 +171,12 @@ namespace FREEWAY_111
             SetupGridView();
         }
 
-        public Selection3(FrmComplicatedAnalysis parent, int shortLaneNumbers, List<DependentLane> shortLanesLeft, double AlenLeft, int NfastLeft, bool selectedLeft,List<ReservedLane> lanes, List<HOVLane> hovlanes)
+        public Selection3(FrmComplicatedAnalysis parent, int shortLaneNumbers, List<DependentLane> shortLanes, double alen, int nfast, bool selectedLeft,List<ReservedLane> lanes, List<HOVLane> hovlanes)
         {
             this.shortLaneNumbers = shortLaneNumbers;
-            this.shortLanesLeft = shortLanesLeft;
-            this.AlenLeft = AlenLeft;
-            this.NfastLeft = NfastLeft;
+            this.shortLanes = shortLanes;
+            this.alen = alen;
+            this.nfast = nfast;
             this.selectedLeft = selectedLeft;
             this.parent = parent;
             this.lanes = lanes;
@@ -227,17 +227,17 @@ namespace FREEWAY_111
                 DataGridViewComboBoxColumn cmb_VehicleType1 = new DataGridViewComboBoxColumn();
                 DataGridViewComboBoxColumn cmb_VehicleType2 = new DataGridViewComboBoxColumn();
                 DataGridViewComboBoxColumn cmb_VehicleType3 = new DataGridViewComboBoxColumn();
-                DataGridViewComboBoxCell array_vehicle = new DataGridViewComboBoxCell();
+                DataGridViewComboBoxCell cellVehicle = new DataGridViewComboBoxCell();
 
                 if (userUICulture == "zh-TW")
                 {
-                    array_vehicle.Items.Add(new ComboData("", ""));
-                    array_vehicle.Items.Add(new ComboData("小車", "小車"));
-                    array_vehicle.Items.Add(new ComboData("遊覽車", "遊覽車"));
-                    array_vehicle.Items.Add(new ComboData("大貨車", "大貨車"));
-                    array_vehicle.Items.Add(new ComboData("半聯結車", "半聯結車"));
-                    array_vehicle.Items.Add(new ComboData("全聯結車", "全聯結車"));
-                    array_vehicle.Items.Add(new ComboData("市區排班公車", "市區排班公車"));
+                    cellVehicle.Items.Add(new ComboData("", ""));
+                    cellVehicle.Items.Add(new ComboData("小車", "小車"));
+                    cellVehicle.Items.Add(new ComboData("遊覽車", "遊覽車"));
+                    cellVehicle.Items.Add(new ComboData("大貨車", "大貨車"));
+                    cellVehicle.Items.Add(new ComboData("半聯結車", "半聯結車"));
+                    cellVehicle.Items.Add(new ComboData("全聯結車", "全聯結車"));
+                    cellVehicle.Items.Add(new ComboData("市區排班公車", "市區排班公車"));
 
                     cmb_VehicleType1.HeaderText = "使用車種1";
                     cmb_VehicleType2.HeaderText = "使用車種2";
@@ -245,25 +245,25 @@ namespace FREEWAY_111
                 }
                 else
                 {
-                    array_vehicle.Items.Add(new ComboData("", ""));
-                    array_vehicle.Items.Add(new ComboData("Car", "Car"));
-                    array_vehicle.Items.Add(new ComboData("Tour Bus", "Tour Bus"));
-                    array_vehicle.Items.Add(new ComboData("Bus", "Bus"));
-                    array_vehicle.Items.Add(new ComboData("Truck", "Truck"));
-                    array_vehicle.Items.Add(new ComboData("Tractor-Semi Trailer", "Tractor-Semi Trailer"));
-                    array_vehicle.Items.Add(new ComboData("Tractor-Full Trailer", "Tractor-Full Trailer"));
+                    cellVehicle.Items.Add(new ComboData("", ""));
+                    cellVehicle.Items.Add(new ComboData("Car", "Car"));
+                    cellVehicle.Items.Add(new ComboData("Tour Bus", "Tour Bus"));
+                    cellVehicle.Items.Add(new ComboData("Bus", "Bus"));
+                    cellVehicle.Items.Add(new ComboData("Truck", "Truck"));
+                    cellVehicle.Items.Add(new ComboData("Tractor-Semi Trailer", "Tractor-Semi Trailer"));
+                    cellVehicle.Items.Add(new ComboData("Tractor-Full Trailer", "Tractor-Full Trailer"));
 
                     cmb_VehicleType1.HeaderText = "Vehicle Type 1";
                     cmb_VehicleType2.HeaderText = "Vehicle Type 2";
                     cmb_VehicleType3.HeaderText = "Vehicle Type 3";
                 }
 
-                array_vehicle.DisplayMember = "Display";
-                array_vehicle.ValueMember = "Value";
+                cellVehicle.DisplayMember = "Display";
+                cellVehicle.ValueMember = "Value";
 
-                cmb_VehicleType1.CellTemplate = array_vehicle;
-                cmb_VehicleType2.CellTemplate = array_vehicle;
-                cmb_VehicleType3.CellTemplate = array_vehicle;
+                cmb_VehicleType1.CellTemplate = cellVehicle;
+                cmb_VehicleType2.CellTemplate = cellVehicle;
+                cmb_VehicleType3.CellTemplate = cellVehicle;
                 dgv.Columns.Insert(4, cmb_VehicleType1);
                 dgv.Columns.Insert(5, cmb_VehicleType2);
                 dgv.Columns.Insert(6, cmb_VehicleType3);
@@ -311,11 +311,11 @@ namespace FREEWAY_111
 
             for (int i = 0; i < shortLaneNumbers; i++)
             {
-                shortLaneNumbers_temp += shortLanesLeft[i].laneNumbers;
+                shortLaneNumbers_temp += shortLanes[i].laneNumbers;
             }
 
             #endregion
-            if (lanes.Count != NfastLeft + shortLaneNumbers_temp)
+            if (lanes.Count != nfast + shortLaneNumbers_temp)
             {
                 SetupGridView();
                 return;
@@ -616,15 +616,15 @@ namespace FREEWAY_111
             int k = 0;
 
             ////下游自由車道
-            if (NfastLeft > 0)
+            if (nfast > 0)
             {
-               for (int i = 0; i < NfastLeft; i++)
+               for (int i = 0; i < nfast; i++)
                {           
                     dgv.Rows.Add();
 
                         dgv.Rows[i].Cells[0].Value = userUICulture == "zh-TW" ? "車道" + (i + 1).ToString() : "Lane " + (i + 1).ToString();
                         dgv.Rows[i].Cells[1].Value = 0;
-                        dgv.Rows[i].Cells[2].Value = AlenLeft;
+                        dgv.Rows[i].Cells[2].Value = alen;
                         dgv.Rows[i].Cells[3].Value = revertcontrolWay(ControlWay.D);
 
                         dgv2.Rows.Add();
@@ -641,12 +641,12 @@ namespace FREEWAY_111
             {
                 for (int i = 0; i < shortLaneNumbers; i++)
                 {
-                    for (int j = 0; j < shortLanesLeft[i].laneNumbers; j++)
+                    for (int j = 0; j < shortLanes[i].laneNumbers; j++)
                     {
                         dgv.Rows.Add();
                         dgv.Rows[k].Cells[0].Value = userUICulture == "zh-TW" ? "路肩或爬坡道" + (i + 1).ToString() : "Side Bay " + (i + 1).ToString();
-                        dgv.Rows[k].Cells[1].Value = shortLanesLeft[i].startPoint;
-                        dgv.Rows[k].Cells[2].Value = shortLanesLeft[i].endPoint;
+                        dgv.Rows[k].Cells[1].Value = shortLanes[i].startPoint;
+                        dgv.Rows[k].Cells[2].Value = shortLanes[i].endPoint;
                         dgv.Rows[k].Cells[3].Value = revertcontrolWay(ControlWay.D);
 
                         dgv.Rows[k].Cells[1].ReadOnly = true;
@@ -663,7 +663,7 @@ namespace FREEWAY_111
             }
             else
             {
-                for (int i = 1; i < NfastLeft; i++)
+                for (int i = 1; i < nfast; i++)
                 {
                     dgv.Rows[i].Cells[2].Selected = false;
                 }
@@ -735,7 +735,7 @@ namespace FREEWAY_111
                         hovRow = row.Index;
                     }
 
-                    if (!(startPoint >= 0 && AlenLeft > startPoint && endPoint > startPoint && AlenLeft >= endPoint))
+                    if (!(startPoint >= 0 && alen > startPoint && endPoint > startPoint && alen >= endPoint))
                     {
                         String str = "  起點、終點超出節線範圍";
                         MessageBox.Show("上方表格  " + row.Cells[0].Value.ToString() + str);
