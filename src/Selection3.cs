@@ -1164,10 +1164,15 @@ namespace FREEWAY_111
             }
         }
 
+        //選取與儲存格相同的值(如開啟編輯時)則不清除
+        private bool PickDiffersFromCell(object sender)
+        {
+            return Convert.ToString(((ComboBox)sender).SelectedItem) != Convert.ToString(dgv.CurrentCell.Value);
+        }
+
         private void CarType3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            //選取與儲存格相同的值(如開啟編輯時)則不清除
-            if (Convert.ToString(((ComboBox)sender).SelectedItem) != Convert.ToString(dgv.CurrentCell.Value))
+            if (PickDiffersFromCell(sender))
                 dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
             dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].ReadOnly = false;
             ((ComboBox)sender).SelectedIndexChanged -= new EventHandler(CarType3_SelectedIndexChanged);
@@ -1175,7 +1180,7 @@ namespace FREEWAY_111
 
         private void CarType2_SelectedIndexChanged(object sender, EventArgs e)//select second
         {
-            if (Convert.ToString(((ComboBox)sender).SelectedItem) != Convert.ToString(dgv.CurrentCell.Value))
+            if (PickDiffersFromCell(sender))
             {
                 dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
                 dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
@@ -1186,7 +1191,7 @@ namespace FREEWAY_111
 
         private void CarType1_SelectedIndexChanged(object sender, EventArgs e)//select first
         {
-            if (Convert.ToString(((ComboBox)sender).SelectedItem) != Convert.ToString(dgv.CurrentCell.Value))
+            if (PickDiffersFromCell(sender))
             {
                 dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value = "";
                 dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value = "";
