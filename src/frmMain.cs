@@ -38,6 +38,12 @@ namespace FREEWAY_111
             set;
         }
 
+        // 報表功能僅適用於簡易分析與進階模擬分析視窗
+        private bool ActiveChildHasReport
+        {
+            get { return this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis; }
+        }
+
         string userUICulture = Thread.CurrentThread.CurrentUICulture.Name;
 
         private string FileName;
@@ -319,7 +325,7 @@ namespace FREEWAY_111
         #region Toolbar
         private void tbPrint_Click(object sender, EventArgs e)
         {
-            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
+            if (ActiveChildHasReport)
             {
                 switch (selection)
                 {
@@ -440,7 +446,7 @@ namespace FREEWAY_111
 
         private void mnuExport_Click(object sender, EventArgs e)
         {
-            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
+            if (ActiveChildHasReport)
             {
                 switch (selection)
                 {
@@ -460,7 +466,7 @@ namespace FREEWAY_111
 
         private void mnuPrintPreview_Click(object sender, EventArgs e)
         {
-            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
+            if (ActiveChildHasReport)
             {
                 switch (selection)
                 {
@@ -480,7 +486,7 @@ namespace FREEWAY_111
 
         private void mnuPrint_Click(object sender, EventArgs e)
         {
-            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
+            if (ActiveChildHasReport)
             {
                 switch (selection)
                 {
@@ -500,7 +506,7 @@ namespace FREEWAY_111
 
         private void mnuPrintSetup_Click(object sender, EventArgs e)
         {
-            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
+            if (ActiveChildHasReport)
             {
                 switch (selection)
                 {
